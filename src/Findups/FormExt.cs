@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+using PELRIMEX.Com;
+
+namespace XDF
+{
+  public partial class FormExt : Form
+  {
+    private const string NL = "New list";
+
+    private int Last = -1;
+
+    public FormExt()
+    {
+      InitializeComponent();
+      
+      Icon = Properties.Resources.edf64;
+      Font = SystemFonts.MessageBoxFont;
+      for (int i = 0; i < Program.Set.ExtListsCont; i++) lvLists.Items.Add(Program.Set.ExtLists[i].Name);
+    }
+
+    private void FormExt_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      e.Cancel = true;
+      if (lvLists.SelectedIndices.Count > 0)
+      {
+        lvLists.SelectedItems[0].Selected = false;
+        System.Windows.Forms.Application.DoEvents();
+      }
+
+      e.Cancel = false;
+    }
+
+    private void radioSearchFew_CheckedChanged(object sender, EventArgs e)
+    {
+      if (radioSearchFew.Checked) checkNoExtFiles.Text = "Also include files without an extension";
+    }
+
+    private void radioSearchAll_CheckedChanged(object sender, EventArgs e)
+    {
+      if (radioSearchAll.Checked) checkNoExtFiles.Text = "Also exclude files without an extension";
+    }
+
+    private void lvLists_ColumnClick(object sender, ColumnClickEventArgs e)
+    {
+      menuLists.Show(System.Windows.Forms.Control.MousePosition);
+    }
+
+    private void lvLists_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      if (Last > -1)
+      {
+        Program.Set.ExtLists[Last].All       = radioSearchAll.Checked;
+        Program.Set.ExtLists[Last].ExtText = tboxExt.Text;
+        Program.Set.ExtLists[Last].NoExt = checkNoExtFiles.Checked;
+      }
+
+      int Index = -1;
+      if (lvLists.SelectedIndices.Count > 0)
+      {
+        splitExt.Panel2.Enabled = true;
+
+        Index = lvLists.SelectedIndices[0];
+        ExtensionList el = Program.Set.ExtLists[Index];
+
+        if (el.All) radioSearchAll.Checked = true;
+        else        radioSearchFew.Checked = true;
+        tboxExt.Text = el.ExtText;
+        checkNoExtFiles.Checked = el.NoExt;
+      }
+      else
+        timerLists.Enabled = true;
+      
+      Last = Index;
+    }
+
+    private void timerLists_Tick(object sender, EventArgs e)
+    {
+      timerLists.Enabled = false;
+      if (lvLists.SelectedIndices.Count == 0)
+      {
+        splitExt.Panel2.Enabled = false;
+        tboxExt.Text = string.Empty;
+      }
+    }
+
+    private void btnAddNew_Click(object sender, EventArgs e)
+    {
+      foreach (ListViewItem item in lvLists.Items)
+        if (item.Text == NL)
+        {
+          item.BeginEdit();
+          return;
+        }
+
+      if (Program.Set.ExtListsCont > 1 && lvLists.SelectedIndices.Count > 0 &&
+        lvLists.SelectedIndices[0] < Program.Set.ExtListsCont - 1)
+      {
+        int Index = lvLists.SelectedIndices[0] + 1;
+        Program.Set.ExtLists.Insert(Index, new ExtensionList(NL));
+        lvLists.Items.Insert(Index, NL);
+        Program.Set.ExtListsCont++;
+        
+        lvLists.Items[Index].BeginEdit();
+      }
+      else
+      {
+        Program.Set.ExtLists.Add(new ExtensionList(NL));
+        lvLists.Items.Add(NL);
+        lvLists.Items[Program.Set.ExtListsCont++].BeginEdit();
+      }
+    }
+
+    private void btnRename_Click(object sender, EventArgs e)
+    {
+      if (lvLists.SelectedIndices.Count > 0)
+        lvLists.SelectedItems[0].BeginEdit();
+    }
+
+    private void lvLists_AfterLabelEdit(object sender, LabelEditEventArgs e)
+    {
+      if (e.Label == null) return;
+
+      if (e.Label.Contains("."))
+      {
+        string text = e.Label.Trim().Replace(".", string.Empty);
+        if (!InList(text))
+        {
+          lvLists.Items[e.Item].Text = text;
+          Program.Set.ExtLists[e.Item].Name = text;
+        }
+
+        e.CancelEdit = true;
+      }
+      else
+      {
+        string text = e.Label.Trim();
+        if (InList(text)) e.CancelEdit = true;
+        else
+          Program.Set.ExtLists[e.Item].Name = text;
+      }
+    }
+
+    private bool InList(string name)
+    {
+      foreach (ListViewItem item in lvLists.Items)
+        if (item.Text.Equals(name, Program.Case))
+        {
+          MessageBox.Show("A list named \"" + item.Text + "\", already exists",
+            "Oops", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+          return true;
+        }
+
+      return false;
+    }
+
+    private void btnMoveUp_Click(object sender, EventArgs e)
+    {
+      if (lvLists.SelectedIndices.Count > 0)
+      {
+        int Index = lvLists.SelectedIndices[0];
+        if (Index > 0)
+        {
+          string name = lvLists.SelectedItems[0].Text;
+          Program.Set.MoveExtListUp(name);
+          
+          lvLists.SelectedItems[0].Text = lvLists.Items[Index - 1].Text;
+          lvLists.Items[Index - 1].Text = name;
+          Last--;
+          lvLists.Items[Index - 1].Selected = true;
+        }
+      }
+    }
+
+    private void btnMoveDown_Click(object sender, EventArgs e)
+    {
+      if (lvLists.SelectedIndices.Count > 0)
+      {
+        int Index = lvLists.SelectedIndices[0];
+        if (Index < Program.Set.ExtListsCont - 1)
+        {
+          string name = lvLists.SelectedItems[0].Text;
+          Program.Set.MoveExtListDown(name);
+          
+          lvLists.SelectedItems[0].Text = lvLists.Items[Index + 1].Text;
+          lvLists.Items[Index + 1].Text = name;
+          Last++;
+          lvLists.Items[Index + 1].Selected = true;
+        }
+      }
+    }
+
+    private void btnRemove_Click(object sender, EventArgs e)
+    {
+      if (lvLists.SelectedIndices.Count > 0)
+      {
+        Program.Set.RemoveExtList(lvLists.SelectedItems[0].Text);
+        Program.Set.ExtListsCont--;
+        Last = -1;
+        
+        lvLists.SelectedItems[0].Remove();
+      }
+    }
+
+    private void panL_Paint(object sender, PaintEventArgs e)
+    {
+      Draw.Gradient(panL, Color.FromArgb(230, 230, 240), Color.White, 90, e);
+    }
+
+    private void lvLists_SizeChanged(object sender, EventArgs e)
+    {
+      lvLists.Columns[0].Width = lvLists.Width - 29;
+      lvLists.Columns[0].Width = lvLists.Width - 30;
+    }
+  }
+}

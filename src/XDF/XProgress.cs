@@ -1,0 +1,11 @@
+using System;
+
+namespace XDF
+{
+    sealed class XProgress
+    {
+        public int Progress { get; set; }
+        public int FileCont { get; set; }
+        public long FileSize { get; set; }
+    }
+}
