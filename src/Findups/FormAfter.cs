@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using PELRIMEX.Run;
+using static PELRIMEX.Run;
 
 namespace XDF
 {

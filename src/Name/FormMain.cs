@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using PELRIMEX.IO;
-using PELRIMEX.Run;
+using static PELRIMEX.Run;
 using PELRIMEX.Threads;
 
 namespace XDF
@@ -976,13 +976,13 @@ namespace XDF
 
     void btnSleep_Click(object sender, EventArgs e)
     {
-      Program.AfterJobs = btnSleep.Checked ? ShutDownMode.Off : ShutDownMode.Sleep;
+      Program.AfterJobs = btnSleep.Checked ? ShutDownMode.None : ShutDownMode.Sleep;
       UpdateAfter();
     }
     
     void btnHibernate_Click(object sender, EventArgs e)
     {
-      Program.AfterJobs = btnHibernate.Checked ? ShutDownMode.Off : ShutDownMode.Hibernate;
+      Program.AfterJobs = btnHibernate.Checked ? ShutDownMode.None : ShutDownMode.Hibernate;
       UpdateAfter();
     }
     #endregion

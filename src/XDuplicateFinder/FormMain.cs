@@ -1,7 +1,6 @@
 using PELRIMEX;
 using PELRIMEX.Com;
 using PELRIMEX.IO;
-using PELRIMEX.Text;
 using PELRIMEX.Threads;
 using System;
 using System.Collections.Generic;
@@ -20,7 +19,6 @@ namespace XDF
 		// Fields ............................................
 
 		// Components
-		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ToolStrip tsMain;
 		private System.Windows.Forms.SplitContainer splitGroups;
 		private System.Windows.Forms.SplitContainer splitLocations;

@@ -10,7 +10,6 @@ using Microsoft.VisualBasic.FileIO;
 
 using PELRIMEX;
 using PELRIMEX.Graph;
-using PELRIMEX.Ext;
 using PELRIMEX.Com;
 using PELRIMEX.Compare;
 using PELRIMEX.API;

@@ -6,7 +6,7 @@ using System.IO;
 using Microsoft.VisualBasic.FileIO;
 using PELRIMEX;
 using PELRIMEX.IO;
-using PELRIMEX.Run;
+using static PELRIMEX.Run;
 using PELRIMEX.API;
 namespace XDF
 {

@@ -183,7 +183,7 @@ namespace XDF
 			gridFiles.SuspendLayout();
 			gridFiles.Rows.Clear();
 			DupeGroup mGroup = Groups[gridGroups.SelectedRows[0].Index];
-			NFile[] mFiles = mGroup.Locations[l].Files;
+			List<NFile> mFiles = mGroup.Locations[l].Files;
 			int n;
 			foreach(NFile mFile in mFiles)
 			{

@@ -228,7 +228,7 @@ namespace XDF {
 		}
 
 		private void labRemSel_Click(object sender, EventArgs e) {
-			RemSel(Program.Set.UseRecycleBin ? FileRemoveMode.Recycle : FileRemoveMode.Normal);
+			RemSel(Program.Set.UseRecycleBin ? FileRemoveMode.Recycle : FileRemoveMode.Delete);
 		}
 
 		private void labRemUnsel_MouseEnter(object sender, EventArgs e) {
@@ -240,7 +240,7 @@ namespace XDF {
 		}
 
 		private void labRemUnsel_Click(object sender, EventArgs e) {
-			RemUnsel(Program.Set.UseRecycleBin ? FileRemoveMode.Recycle : FileRemoveMode.Normal);
+			RemUnsel(Program.Set.UseRecycleBin ? FileRemoveMode.Recycle : FileRemoveMode.Delete);
 		}
 
 		private void btnEmptyFolders_Click(object sender, EventArgs e) {
