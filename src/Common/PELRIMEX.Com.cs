@@ -949,4 +949,115 @@ namespace PELRIMEX.Com
 			get { return _HitTestInfo; }
 		}
 	}
+
+	public delegate void TreeNodeImageClickedEventHandler(object sender, TreeNodeImageClickedEventArgs e);
+	public delegate void ListViewItemImageClickedEventHandler(object sender, ListViewItemImageClickedEventArgs e);
+	public delegate void DataGridRowDragEventHandler(object sender, DataGridRowDragEventArgs e);
+	public delegate void DataGridColumnClickEventHandler(object sender, DataGridColumnClickEventArgs e);
+
+	/// <summary>
+	/// Displays panel content without flickering.
+	/// </summary>
+	public class PanelX : Panel
+	{
+		public PanelX()
+		{
+			DoubleBuffered = true;
+		}
+	}
+
+	/// <summary>
+	/// Displays a tree view without flickering.
+	/// </summary>
+	public class TreeViewX : TreeView
+	{
+		public TreeViewX()
+		{
+			DoubleBuffered = true;
+		}
+	}
+
+	/// <summary>
+	/// Displays a grid without flickering. Clicks in disabled columns
+	/// do not select rows but notify via ColumnClick, and selected rows
+	/// can be dragged.
+	/// </summary>
+	public class DataGridViewX : DataGridView
+	{
+		private Rectangle DragBox = Rectangle.Empty;
+
+		/// <summary>
+		/// Gets/sets whether dragging the selected rows raises RowDrag
+		/// </summary>
+		public bool AllowDrag { get; set; }
+
+		/// <summary>
+		/// Gets the indexes of the columns whose clicks do not select
+		/// </summary>
+		public List<int> DisabledColumnsIndexes { get; } = new List<int>();
+
+		/// <summary>
+		/// Gets the x position of the last left click inside its cell
+		/// </summary>
+		public int LeftClickX { get; private set; }
+
+		public event DataGridRowDragEventHandler RowDrag;
+		public event DataGridColumnClickEventHandler ColumnClick;
+
+		public DataGridViewX()
+		{
+			DoubleBuffered = true;
+		}
+
+		protected virtual void OnRowDrag(DataGridRowDragEventArgs e)
+		{
+			if (RowDrag != null)
+				RowDrag(this, e);
+		}
+
+		protected virtual void OnColumnClick(DataGridColumnClickEventArgs e)
+		{
+			if (ColumnClick != null)
+				ColumnClick(this, e);
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			DragBox = Rectangle.Empty;
+			if (e.Button == MouseButtons.Left)
+			{
+				HitTestInfo t = HitTest(e.X, e.Y);
+
+				// on click in a disabled column, notify and do not select
+				if (t.Type == DataGridViewHitTestType.Cell && DisabledColumnsIndexes.Contains(t.ColumnIndex))
+				{
+					LeftClickX = e.X - GetCellDisplayRectangle(t.ColumnIndex, t.RowIndex, false).X;
+					OnColumnClick(new DataGridColumnClickEventArgs(t));
+					return;
+				}
+
+				if (AllowDrag && t.Type == DataGridViewHitTestType.Cell)
+				{
+					Size s = SystemInformation.DragSize;
+					DragBox = new Rectangle(e.X - s.Width / 2, e.Y - s.Height / 2, s.Width, s.Height);
+				}
+			}
+			base.OnMouseDown(e);
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			// start dragging rows when the mouse leaves the drag box
+			if (e.Button == MouseButtons.Left && DragBox != Rectangle.Empty && !DragBox.Contains(e.X, e.Y))
+			{
+				DragBox = Rectangle.Empty;
+				if (SelectedRows.Count > 0)
+				{
+					OnRowDrag(new DataGridRowDragEventArgs(SelectedRows));
+					return;
+				}
+			}
+			base.OnMouseMove(e);
+		}
+	}
 }

@@ -399,4 +399,14 @@ namespace PELRIMEX.Threads
 		/// <param name="sender"></param>
 		protected virtual void Job(object sender) { }
 	}
+
+	/// <summary>
+	/// Handles the end of the thread work
+	/// </summary>
+	public delegate void ThreadWorkDoneEventHandler(object sender, ThreadWorkDoneEventArgs e);
+
+	/// <summary>
+	/// Handles the progress of the thread work
+	/// </summary>
+	public delegate void ThreadWorkProgressEventHandler(object sender, ThreadWorkProgressEventArgs e);
 }

@@ -15,8 +15,16 @@ namespace PELRIMEX.Compare
 
 		public int Compare(LastPath x, LastPath y)
 		{
-			var xa = x.Path.Split(Sep, StringSplitOptions.RemoveEmptyEntries);
-			var ya = y.Path.Split(Sep, StringSplitOptions.RemoveEmptyEntries);
+			return ComparePaths(x.Path, y.Path);
+		}
+
+		/// <summary>
+		/// Compares paths folder by folder, so that sub-folders follow their folder
+		/// </summary>
+		internal static int ComparePaths(string x, string y)
+		{
+			var xa = x.Split(Sep, StringSplitOptions.RemoveEmptyEntries);
+			var ya = y.Split(Sep, StringSplitOptions.RemoveEmptyEntries);
 			int i = 0, xlen = xa.Length, ylen = ya.Length;
 			
 			if (xlen == ylen)
