@@ -4,6 +4,16 @@ using PELRIMEX.IO;
 
 namespace XDF
 {
+    struct XSize //Files of the same size, by extension
+    {
+        public long FileSize;
+        public List<XExt> Exts;
+    }
+    struct XExt //Files of the same size and extension; the first LibCont are library files
+    {
+        public List<NFile> Files;
+        public int LibCont;
+    }
     sealed class XData : IDisposable
     {
         const int SIDn = 141;

@@ -9,6 +9,8 @@ using PELRIMEX.Threads;
 
 namespace XDF
 	{
+	internal enum FolderSkip { None, This, All }
+
 	internal sealed class FolderList
 		{
 		public List<string> Folders = new List<string>();
