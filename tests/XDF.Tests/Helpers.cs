@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -65,6 +66,50 @@ namespace XDF.Tests
 				Application.DoEvents();
 				System.Threading.Thread.Sleep(10);
 			}
+		}
+
+		/// <summary>Once a dialog of type T opens, acts on it (the dialog runs modal meanwhile).</summary>
+		public static void OnDialog<T>(Action<T> act) where T : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+				if (f != null) { timer.Stop(); act(f); }
+			};
+			timer.Start();
+		}
+
+		/// <summary>Starts the main window as Program.Main does.</summary>
+		public static FormMain Start()
+		{
+			Program.Set.ReadSet();
+			var f = new FormMain();
+			f.Show();
+			Application.DoEvents();
+			return f;
+		}
+
+		/// <summary>Adds search paths as the Browse link does.</summary>
+		public static void AddPaths(FormMain f, params XPath[] paths)
+		{
+			Call(f, "BeginUp");
+			foreach (XPath p in paths) Call(f, "AddPath", p.Path, p.Sub, false, p.Lib);
+			Call(f, "EndUp", true, true);
+		}
+
+		/// <summary>Clicks Search and waits for the results.</summary>
+		public static void Scan(FormMain f, string button = "btnScan")
+		{
+			ToolStripItem b = Get<ToolStripItem>(f, button);
+			if (b is ToolStripSplitButton split) split.PerformButtonClick(); else b.PerformClick();
+			WaitFor(() => !Get<BackgroundWorker>(f, "backgw").IsBusy && Get<ToolStripLabel>(f, "labStatus").Text.StartsWith("Search "));
+		}
+
+		/// <summary>Waits for the running removal to end.</summary>
+		public static void WaitRemoval(FormMain f)
+		{
+			WaitFor(() => { var r = Get<FileRemover>(f, "FRem"); return r != null && !r.Working; });
 		}
 
 		/// <summary>Runs a search as FormMain.backgw_DoWork runs it.</summary>
