@@ -100,8 +100,10 @@ namespace XDF {
 			using(FormExt f = new FormExt()) { f.ShowDialog(); }
 
 			Program.Set.WriteExt();
+			cboxExt.SelectedIndexChanged-=cboxExt_SelectedIndexChanged; // Mono selects the first item for an empty text: not "*manage lists" again
 			cboxExt.Items.Clear();
 			UpdateBox();
+			cboxExt.SelectedIndexChanged+=cboxExt_SelectedIndexChanged;
 		}
 		void timerIm_Tick(object sender, EventArgs e) {
 			timerIm.Enabled=false;
