@@ -258,11 +258,113 @@ namespace XDF.Tests
 				using (var after = new FormAfter())
 				{
 					typeof(FormAfter).GetField("Sec", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(after, 1);
-					Assert.Equal(DialogResult.OK, after.ShowDialog());
+					after.Show();
+					UI.WaitFor(() => !after.Visible);
+					Assert.Equal(DialogResult.OK, after.DialogResult);
 					Assert.Contains("Your computer will Sleep in", UI.Get<Label>(after, "labTime").Text);
 				}
 			}
 			finally { Program.AfterJobs = PELRIMEX.Run.ShutDownMode.None; }
 		}
-	}
+	
+		static string[] GroupTexts(FormMain f) => Grid(f, "gridGroups").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
+
+		[Fact]
+		public void GroupsAreSortedWithSingleLocationGroupsFirstAndCanBeSortedAgain()
+		{
+			using (var t = new TempDir())
+			using (var f = UI.Start())
+			{
+				t.File("a/one.jpg", "x"); t.File("a/one copy.jpg", "x");                        // single location: 1 B
+				t.File("a/big.jpg", "0123456789"); t.File("b/big.jpg", "0123456789");           // 10 B
+				t.File("a/p.jpg", "pp"); t.File("b/p.jpg", "pp"); t.File("c/p.jpg", "pp");      // 2 duplicates = 4 B
+				UI.AddPaths(f, new XPath(t.P("a"), true), new XPath(t.P("b"), true), new XPath(t.P("c"), true));
+				UI.Scan(f);
+
+				Assert.Equal(new[] { "1 duplicate = 1 B", "2 duplicates = 4 B", "1 duplicate = 10 B" }, GroupTexts(f));
+				Assert.Equal(FontStyle.Bold, Grid(f, "gridGroups").Rows[0].DefaultCellStyle.Font.Style);
+
+				UI.Get<ToolStripMenuItem>(f, "btnSortSpace").PerformClick();
+				Assert.Equal(new[] { "1 duplicate = 1 B", "1 duplicate = 10 B", "2 duplicates = 4 B" }, GroupTexts(f));
+
+				UI.Get<ToolStripMenuItem>(f, "btnSLG").PerformClick();
+				Assert.Equal(new[] { "1 duplicate = 10 B", "2 duplicates = 4 B", "1 duplicate = 1 B" }, GroupTexts(f));
+			}
+		}
+
+		[Fact]
+		public void TheGroupsMenuRemovesGroupsAndSetsTheSelections()
+		{
+			using (var t = new TempDir())
+			using (var f = UI.Start())
+			{
+				t.File("lib/l.jpg", "library"); t.File("new/l.jpg", "library");
+				t.File("a/x.jpg", "ex"); t.File("b/x.jpg", "ex"); t.File("a/y.jpg", "why"); t.File("b/y.jpg", "why");
+				UI.AddPaths(f, new XPath(t.P("lib"), true, true), new XPath(t.P("new"), true), new XPath(t.P("a"), true), new XPath(t.P("b"), true));
+				UI.Scan(f);
+				var groups = UI.Get<List<DupeGroup>>(f, "Groups");
+
+				UI.Get<ToolStripMenuItem>(f, "btnSelectOneFile").PerformClick();
+				Assert.All(groups, g => Assert.True(g.SeFiles[0]));
+				groups[0].Locations[1].Selected = true;
+				UI.Get<ToolStripMenuItem>(f, "btnResetSelections").PerformClick();
+				Assert.All(groups, g => Assert.Equal(new[] { true, false }, g.Locations.Select(l => l.Selected)));
+				Assert.All(groups, g => Assert.DoesNotContain(true, g.SeFiles));
+
+				UI.Get<ToolStripMenuItem>(f, "btnRemNonLibGroups").PerformClick();
+				Assert.True(UI.Get<List<DupeGroup>>(f, "Groups").Single().LibGroup);
+				Assert.Equal(Color.Green, Grid(f, "gridGroups").Rows[0].DefaultCellStyle.ForeColor);
+
+				UI.Get<ToolStripMenuItem>(f, "btnRemLibGroups").PerformClick();
+				Assert.Equal(0, Grid(f, "gridGroups").Rows.Count);
+				Assert.True(File.Exists(t.P("new/l.jpg")));
+			}
+		}
+
+		[Fact]
+		public void MovingGoesToTheFixedMoveFolderWhenNotAskedEachTime()
+		{
+			using (var t = new TempDir())
+			using (var f = UI.Start())
+			{
+				t.File("a/x.jpg", "same"); t.File("b/x.jpg", "same");
+				UI.AddPaths(f, new XPath(t.P("a"), true), new XPath(t.P("b"), true));
+				UI.Scan(f);
+				Program.Set.AskToMove = false;
+				Program.MoveDialog.SelectedPath = t.P("moved");
+
+				Grid(f, "gridGroups").Rows[0].Selected = true;
+				UI.Call(f, "RemUnsel", FileRemoveMode.Move);
+				UI.WaitRemoval(f);
+
+				Assert.Equal("1 file moved (4 B)", Status(f));
+				Assert.Equal("same", File.ReadAllText(t.P("moved/x.jpg")));
+				Assert.False(File.Exists(t.P("b/x.jpg")));
+				Assert.Equal(4UL, Program.Set.ProcessedData);
+				Assert.Equal(0UL, Program.Set.FreedSpace);
+			}
+		}
+
+		[Fact]
+		public void TheFolderTreeHidesDotFoldersUnlessShownAndGraysOutFoldersWithoutSubFolders()
+		{
+			using (var t = new TempDir())
+			using (var f = UI.Start())
+			{
+				t.Dir("root/plain/sub"); t.Dir("root/.dot"); t.Dir("root/leaf");
+				var tree = UI.Get<FolderBrowser>(f, "treeX");
+				UI.WaitFor(() => !UI.Get<Timer>(tree, "timerLoad").Enabled);
+				var root = tree.Nodes.Add(t.P("root"), t.P("root"));
+				root.Nodes.Add(string.Empty, string.Empty);
+				string[] Children() { root.Expand(); return root.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(n => n).ToArray(); }
+
+				Assert.Equal(new[] { "leaf", "plain" }, Children());
+				Assert.Equal(Program.GrayOutColor, root.Nodes.Cast<TreeNode>().Single(n => n.Text == "leaf").ForeColor);
+
+				UI.Get<ToolStripMenuItem>(f, "btnShowHidden").PerformClick();
+				Assert.True(Program.Set.ShowHidden);
+				Assert.Equal(new[] { ".dot", "leaf", "plain" }, Children());
+			}
+		}
+}
 }

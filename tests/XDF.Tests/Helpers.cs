@@ -57,7 +57,9 @@ namespace XDF.Tests
 		public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, All).Invoke(o, args);
 
 		/// <summary>Pumps the window messages until the condition holds.</summary>
-		public static void WaitFor(Func<bool> done, int seconds = 30)
+		/// <remarks>Where no sound card is, each "search done" sound of Mono blocks a pool thread for good,
+		/// so that the BackgroundWorker of a later search starts seconds late: hence the long limit.</remarks>
+		public static void WaitFor(Func<bool> done, int seconds = 120)
 		{
 			DateTime end = DateTime.Now.AddSeconds(seconds);
 			while (!done())
