@@ -41,7 +41,7 @@ namespace XDF
       this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
       this.btnOk.BackColor = System.Drawing.Color.Transparent;
       this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-      this.btnOk.Location = new System.Drawing.Point(170, 60);
+      this.btnOk.Location = new System.Drawing.Point(240, 70);
       this.btnOk.Name = "btnOk";
       this.btnOk.Size = new System.Drawing.Size(100, 30);
       this.btnOk.TabIndex = 1;
@@ -53,7 +53,7 @@ namespace XDF
       this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
       this.btnCancel.BackColor = System.Drawing.Color.Transparent;
       this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-      this.btnCancel.Location = new System.Drawing.Point(280, 60);
+      this.btnCancel.Location = new System.Drawing.Point(350, 70);
       this.btnCancel.Name = "btnCancel";
       this.btnCancel.Size = new System.Drawing.Size(100, 30);
       this.btnCancel.TabIndex = 2;
@@ -62,11 +62,11 @@ namespace XDF
       // 
       // labMessage
       // 
-      this.labMessage.AutoSize = true;
+      this.labMessage.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
       this.labMessage.BackColor = System.Drawing.Color.Transparent;
       this.labMessage.Location = new System.Drawing.Point(10, 10);
       this.labMessage.Name = "labMessage";
-      this.labMessage.Size = new System.Drawing.Size(13, 13);
+      this.labMessage.Size = new System.Drawing.Size(440, 55);
       this.labMessage.TabIndex = 3;
       this.labMessage.Text = "..";
       // 
@@ -79,7 +79,7 @@ namespace XDF
       this.panCon.Dock = System.Windows.Forms.DockStyle.Fill;
       this.panCon.Location = new System.Drawing.Point(0, 1);
       this.panCon.Name = "panCon";
-      this.panCon.Size = new System.Drawing.Size(390, 100);
+      this.panCon.Size = new System.Drawing.Size(460, 110);
       this.panCon.TabIndex = 0;
       this.panCon.Paint += new System.Windows.Forms.PaintEventHandler(this.panCon_Paint);
       // 
@@ -97,10 +97,8 @@ namespace XDF
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.AcceptButton = this.btnOk;
-      this.AutoSize = true;
-      this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
       this.CancelButton = this.btnCancel;
-      this.ClientSize = new System.Drawing.Size(390, 101);
+      this.ClientSize = new System.Drawing.Size(460, 111);
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
       this.Text = "Exact Duplicate Finder";
       this.Shown += new System.EventHandler(this.FormConfirm_Shown);

@@ -40,7 +40,7 @@ namespace XDF
       this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
       this.btnClose.BackColor = System.Drawing.Color.Transparent;
       this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-      this.btnClose.Location = new System.Drawing.Point(490, 320);
+      this.btnClose.Location = new System.Drawing.Point(370, 220);
       this.btnClose.Name = "btnClose";
       this.btnClose.Size = new System.Drawing.Size(100, 30);
       this.btnClose.TabIndex = 1;
@@ -56,7 +56,7 @@ namespace XDF
       this.tboxLog.Name = "tboxLog";
       this.tboxLog.ReadOnly = true;
       this.tboxLog.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-      this.tboxLog.Size = new System.Drawing.Size(580, 300);
+      this.tboxLog.Size = new System.Drawing.Size(460, 200);
       this.tboxLog.TabIndex = 2;
       this.tboxLog.WordWrap = false;
       // 
@@ -68,7 +68,7 @@ namespace XDF
       this.panCon.Dock = System.Windows.Forms.DockStyle.Fill;
       this.panCon.Location = new System.Drawing.Point(0, 1);
       this.panCon.Name = "panCon";
-      this.panCon.Size = new System.Drawing.Size(600, 360);
+      this.panCon.Size = new System.Drawing.Size(480, 260);
       this.panCon.TabIndex = 0;
       this.panCon.Paint += new System.Windows.Forms.PaintEventHandler(this.panCon_Paint);
       // 
@@ -86,7 +86,7 @@ namespace XDF
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.CancelButton = this.btnClose;
-      this.ClientSize = new System.Drawing.Size(600, 361);
+      this.ClientSize = new System.Drawing.Size(480, 261);
       this.MinimumSize = new System.Drawing.Size(300, 200);
       this.Text = "Log";
       this.panCon.ResumeLayout(false);
