@@ -59,7 +59,6 @@ namespace XDF
 			MovePath = movePath;
 			SortMovedFiles = sortMovedFiles;
 			MoveFilesToTree = moveFilesToTree;
-			FilesCount = files.Count;
 			}
 
 		protected override void Job (object sender)
