@@ -215,7 +215,10 @@ namespace XDF.Tests
 					d.Close();
 				});
 				var box = UI.Get<ToolStripComboBox>(f, "cboxExt");
+				string lastText = Program.Set.LastExtText;
 				box.SelectedIndex = box.Items.Count - 1; // *manage lists
+				UI.Call(f, "cboxExt_DropDownClosed", box, System.EventArgs.Empty);
+				Assert.Equal(lastText, Program.Set.LastExtText);
 				UI.WaitFor(() => box.Items.Count == 2);
 
 				Assert.Equal("Gifs", box.Items[0]);

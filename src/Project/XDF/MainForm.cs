@@ -493,7 +493,7 @@ namespace XDF
 
 		private void cboxExt_DropDownClosed(object sender, EventArgs e)
 		{
-			if(cboxExt.Text != Program.Set.LastExtText)
+			if(cboxExt.Text != "*manage lists" && cboxExt.Text != Program.Set.LastExtText)
 			{
 				Program.Set.LastExtText = cboxExt.Text;
 				UpStatus();
