@@ -362,7 +362,8 @@ namespace XDF
 				treeLow.BeginUpdate();
 				int res, cont = ToRemove.Count;
 				for(int i=0;i<cont;i++)
-					ToRemove[i].Remove();
+					if(!Directory.Exists(ToRemove[i].Text))
+						ToRemove[i].Remove();
 				cont = treeLow.Nodes.Count;
 				for(int i=0;i<cont;i++)
 				{

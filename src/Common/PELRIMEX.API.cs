@@ -184,7 +184,7 @@ namespace PELRIMEX.API
 		[StructLayout(LayoutKind.Sequential, Pack = 4)]
 		private struct SHQUERYRBINFO
 		{
-			public int cbSize;
+			public IntPtr cbSize; // a DWORD, padded to 8 bytes before the sizes in a 64-bit process
 			public long i64Size;
 			public long i64NumItems;
 		}
@@ -198,7 +198,7 @@ namespace PELRIMEX.API
 		public static bool DriveHasRecycleBin(string drive)
 		{
 			SHQUERYRBINFO info = new SHQUERYRBINFO();
-			info.cbSize = Marshal.SizeOf(info);
+			info.cbSize = (IntPtr)Marshal.SizeOf(info);
 			return SHQueryRecycleBin(drive + "\\", ref info) == 0;
 		}
 	}

@@ -127,7 +127,7 @@ namespace XDF
       if (e.Label.Contains("."))
       {
         string text = e.Label.Trim().Replace(".", string.Empty);
-        if (!InList(text))
+        if (!InList(text, e.Item))
         {
           lvLists.Items[e.Item].Text = text;
           Program.Set.ExtLists[e.Item].Name = text;
@@ -138,16 +138,16 @@ namespace XDF
       else
       {
         string text = e.Label.Trim();
-        if (InList(text)) e.CancelEdit = true;
+        if (InList(text, e.Item)) e.CancelEdit = true;
         else
           Program.Set.ExtLists[e.Item].Name = text;
       }
     }
 
-    private bool InList(string name)
+    private bool InList(string name, int index)
     {
       foreach (ListViewItem item in lvLists.Items)
-        if (item.Text.Equals(name, Program.Case))
+        if (item.Index != index && item.Text.Equals(name, Program.Case))
         {
           MessageBox.Show("A list named \"" + item.Text + "\", already exists",
             "Oops", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);

@@ -607,12 +607,15 @@ namespace XDF
 			if (pbBar.Style == ProgressBarStyle.Marquee)
 				pbBar.Style = ProgressBarStyle.Continuous;
 
-			Scanner scanner = e.Result as Scanner;
+			Scanner scanner = e.Error == null ? e.Result as Scanner : null;
 
 			if (e.Error != null)
 			{
 				labStatus.Text = "Search not completed.";
 				MessageBox.Show(e.Error.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				timerElapsed.Enabled = false;
+				pbBar.Value = 0;
+				return;
 			}
 			else
 			{

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -67,6 +68,12 @@ namespace XDF.Tests
 				groups.Rows[0].Selected = true;
 				Assert.Equal(new[] { t.P("a"), t.P("b") }, Grid(f, "gridLocations").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
 				Assert.Equal(new[] { "x.jpg", "y.png" }, Grid(f, "gridFiles").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).OrderBy(n => n));
+
+				// a search that fails shows its error and stops the clock
+				UI.Get<Timer>(f, "timerElapsed").Enabled = true;
+				UI.ClosingMessageBox(() => UI.Call(f, "backgw_RunWorkerCompleted", f, new RunWorkerCompletedEventArgs(null, new IOException("drive gone"), false)));
+				Assert.Equal("Search not completed.", Status(f));
+				Assert.False(UI.Get<Timer>(f, "timerElapsed").Enabled);
 			}
 		}
 
@@ -208,7 +215,10 @@ namespace XDF.Tests
 				{
 					UI.Call(d, "btnAddNew_Click", null, System.EventArgs.Empty);
 					var lv = UI.Get<ListView>(d, "lvLists");
-					UI.Call(d, "lvLists_AfterLabelEdit", lv, new LabelEditEventArgs(0, "Gifs"));
+					UI.Call(d, "lvLists_AfterLabelEdit", lv, new LabelEditEventArgs(0, "gifs"));
+					lv.Items[0].Text = "gifs";
+					// a list renamed to its own name in other letters is no clash
+					UI.ClosingMessageBox(() => UI.Call(d, "lvLists_AfterLabelEdit", lv, new LabelEditEventArgs(0, "Gifs")));
 					lv.Items[0].Text = "Gifs";
 					lv.Items[0].Selected = true;
 					UI.Get<TextBox>(d, "tboxExt").Text = ".gif";

@@ -71,15 +71,23 @@ namespace XDF.Tests
 		}
 
 		/// <summary>Once a dialog of type T opens, acts on it (the dialog runs modal meanwhile).</summary>
-		public static void OnDialog<T>(Action<T> act) where T : Form
+		public static Timer OnDialog<T>(Action<T> act) where T : Form
 		{
 			var timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+				T f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible);
 				if (f != null) { timer.Stop(); act(f); }
 			};
 			timer.Start();
+			return timer;
+		}
+
+		/// <summary>Runs the action, closing the message box that it opens, if it opens one.</summary>
+		public static void ClosingMessageBox(Action act)
+		{
+			Timer timer = OnDialog<Form>(m => m.Close());
+			try { act(); } finally { timer.Stop(); }
 		}
 
 		/// <summary>Starts the main window as Program.Main does.</summary>

@@ -26,6 +26,16 @@ namespace XDF.Tests
 					Assert.Equal("Search completed. 2 folders found.", status.Text);
 
 					UI.Get<ToolStripButton>(f, "btnCheck").PerformClick();
+					// a removal that fails (here no trash can be made) keeps its folders listed
+					Program.Set.UseRecycleBin = true;
+					Environment.SetEnvironmentVariable("XDG_DATA_HOME", t.File("data", "not a folder"));
+					UI.OnDialog<FormLog>(log => log.Close());
+					UI.Get<ToolStripButton>(f, "btnDelChecked").PerformClick();
+					UI.WaitFor(() => !UI.Get<Timer>(f, "timerDel").Enabled);
+					Assert.Equal("No folders recycled.", status.Text);
+					Assert.Equal(2, UI.Get<TreeView>(f, "treeLow").Nodes.Cast<TreeNode>().Sum(n => n.Nodes.Count));
+
+					Program.Set.UseRecycleBin = false;
 					UI.Get<ToolStripButton>(f, "btnDelChecked").PerformClick();
 					UI.WaitFor(() => status.Text.StartsWith("Search completed. No"));
 

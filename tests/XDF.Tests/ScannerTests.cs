@@ -91,6 +91,8 @@ namespace XDF.Tests
 			{
 				t.File("lib/x.jpg", "library file"); t.File("new/x.jpg", "library file");
 				t.File("new/y.jpg", "no library"); t.File("new/sub/y.jpg", "no library");
+				string[] others = { "o1.jpg", "o2.jpg", "o3.png" }; // the library file's size: two of its type, three in all
+				foreach (string o in others) t.File("new/" + o, "library fil" + o[1]);
 				var include = Paths(new XPath(t.P("lib"), true, true), new XPath(t.P("new"), true));
 
 				var s = UI.Search(include, new List<XPath>(), gotLibs: true);
@@ -99,8 +101,14 @@ namespace XDF.Tests
 				Assert.Equal(t.P("lib"), lib.Locations[0].Files[0].Parent.Path);
 				Assert.Equal(new[] { "x.jpg" }, Names(lib));
 
-				s = UI.Search(include, new List<XPath>(), gotLibs: true, libScan: true);
-				Assert.True(s.Groups.Single().LibGroup);
+				foreach (bool matchExt in new[] { true, false })
+				{
+					Program.Set.MatchExt = matchExt;
+					s = UI.Search(include, new List<XPath>(), gotLibs: true, libScan: true);
+					Assert.True(s.Groups.Single().LibGroup);
+					foreach (string o in others) // none is left open by the search
+						File.Open(t.P("new/" + o), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+				}
 			}
 		}
 

@@ -1123,16 +1123,21 @@ namespace XDF
 									this.Progress++;
 									break;
 								case 2:
-									if (this.LibScan)
+									if (this.LibScan) {
 										this.Progress += 2;
+										this.Rx[0].Dispose(); this.Rx[1].Dispose();
+									}
 
 									else
 										this.FastRoyce();
 
 									break;
 								default:
-									if (this.LibScan)
+									if (this.LibScan) {
 										this.Progress += this.ReadCont;
+										for (int d = 0; d < this.ReadCont; d++)
+											this.Rx[d].Dispose();
+									}
 
 									else
 										this.RoyceRec();
@@ -1252,16 +1257,21 @@ namespace XDF
 									this.Progress++;
 									break;
 								case 2:
-									if (this.LibScan)
+									if (this.LibScan) {
 										this.Progress += 2;
+										this.Rx[0].Dispose(); this.Rx[1].Dispose();
+									}
 
 									else
 										this.FastRoyce();
 
 									break;
 								default:
-									if (this.LibScan)
+									if (this.LibScan) {
 										this.Progress += this.ReadCont;
+										for (int d = 0; d < this.ReadCont; d++)
+											this.Rx[d].Dispose();
+									}
 
 									else
 										this.RoyceRec();
