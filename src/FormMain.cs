@@ -6,16 +6,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using XDF.Properties;
 using System.Media;
-using Microsoft.VisualBasic.FileIO;
 using PELRIMEX.Graph;
 using PELRIMEX.Compare;
 using PELRIMEX.API;
-using System.Linq;
 using System.Threading;
 using static PELRIMEX.Run;
 
