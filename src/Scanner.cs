@@ -494,8 +494,8 @@ namespace XDF
 			// +++++++++++++++++++++++++++++++
 			// anything larger than int is not supported
 			// +++++++++++++++++++++++++++++++
-			this.ChunkCont = (int)Math.Floor((decimal)(this.FileSize / (long)((uint)this.Chunk)));
-			this.LastChunk = (int)(this.FileSize - (long)((uint)(this.Chunk * this.ChunkCont)));
+			this.ChunkCont = (int)(this.FileSize / this.Chunk);
+			this.LastChunk = (int)(this.FileSize - (uint)(this.Chunk * this.ChunkCont));
 			this.GotLastChunk = this.LastChunk > 0;
 			this.UIP = new UIntPtr((uint)this.Chunk);
 
@@ -726,8 +726,8 @@ namespace XDF
 
 		// main loop
 
-		private void RoyceRec() {
-			List<ReadX> also = new List<ReadX>();
+		private void CompareRec() {
+			List<ReadX> different = new List<ReadX>();
 
 			try
 			{
@@ -735,13 +735,13 @@ namespace XDF
 				{
 					if (this.Bgw.CancellationPending) {
 						if (this.FileSize >= this.MinLargeSize) {
-							this.Rx.AddRange(also);
+							this.Rx.AddRange(different);
 							this.Rx.Sort(this.ReadXComparer);
 							this.ReadCont = this.Rx.Count;
 							this.ToSkippedGroupsRx(false);
 						}
 
-						this.Rx.AddRange(also);
+						this.Rx.AddRange(different);
 						this.ReadCont = this.Rx.Count;
 
 						for (pos = 0; pos < this.ReadCont; pos++)
@@ -759,7 +759,7 @@ namespace XDF
 
 						if(memcmp(this.BuffOne, this.BuffTwo, this.UIP) != 0)
 						{
-							also.Add(this.Rx[readY].Reset());
+							different.Add(this.Rx[readY].Reset());
 							this.Rx.RemoveAt(readY--);
 							this.ReadCont--;
 						}
@@ -774,7 +774,7 @@ namespace XDF
 						this.Rx[readY].Br.Read(this.LastBuffTwo, 0, this.LastChunk);
 
 						if(memcmp(this.LastBuffOne, this.LastBuffTwo, this.LastUIP) != 0) {
-							also.Add(this.Rx[readY].Reset());
+							different.Add(this.Rx[readY].Reset());
 							this.Rx.RemoveAt(readY--);
 							this.ReadCont--;
 						}
@@ -801,18 +801,18 @@ namespace XDF
 				this.Errs.Add(x.Message);
 			}
 
-			if ((this.ReadCont = also.Count) > 1) {
-				this.Rx = also;
+			if ((this.ReadCont = different.Count) > 1) {
+				this.Rx = different;
 
 				if (this.ReadCont == 2)
-					this.FastRoyce();
+					this.FastCompare();
 
 				else
-					this.RoyceRec();
+					this.CompareRec();
 			}
 		}
 
-		private void FastRoyce()
+		private void FastCompare()
 		{
 			try
 			{
@@ -866,9 +866,9 @@ namespace XDF
 			}
 		}
 
-		private void RoyceLib()
+		private void CompareLib()
 		{
-			List<ReadX> also = new List<ReadX>();
+			List<ReadX> different = new List<ReadX>();
 
 			try
 			{
@@ -876,14 +876,14 @@ namespace XDF
 				{
 					if (this.Bgw.CancellationPending) {
 						if (this.FileSize >= this.MinLargeSize) {
-							this.Rx.AddRange(also);
+							this.Rx.AddRange(different);
 							this.Rx.Sort(this.ReadXComparer);
 							this.Rx.Insert(0, this.RLib);
 							this.ReadCont = this.Rx.Count;
 							this.ToSkippedGroupsRx(true);
 						}
 
-						this.Rx.AddRange(also);
+						this.Rx.AddRange(different);
 						this.Rx.Add(this.RLib);
 						this.ReadCont = this.Rx.Count;
 
@@ -901,7 +901,7 @@ namespace XDF
 
 						if(memcmp(this.BuffOne, this.BuffTwo, this.UIP) != 0)
 						{
-							also.Add(this.Rx[readY].Reset());
+							different.Add(this.Rx[readY].Reset());
 							this.Rx.RemoveAt(readY--);
 							this.ReadCont--;
 						}
@@ -917,7 +917,7 @@ namespace XDF
 
 						if(memcmp(this.LastBuffOne, this.LastBuffTwo, this.LastUIP) != 0)
 						{
-							also.Add(this.Rx[readY].Reset());
+							different.Add(this.Rx[readY].Reset());
 							this.Rx.RemoveAt(readY--);
 							this.ReadCont--;
 						}
@@ -947,11 +947,11 @@ namespace XDF
 				this.Errs.Add(x.Message);
 			}
 
-			this.Rx = also;
+			this.Rx = different;
 			this.ReadCont = this.Rx.Count;
 		}
 
-		private void FastRoyceLib()
+		private void FastCompareLib()
 		{
 			try
 			{
@@ -1013,7 +1013,7 @@ namespace XDF
 
 		private void Analyze() {
 			this.Bgw.ReportProgress(0, "Analysing files..");
-			int i, readX, rullCont;
+			int i, readX;
 
 			if (this.GotLibs)
 			{
@@ -1082,7 +1082,7 @@ namespace XDF
 								}
 							}
 
-							if ((this.ReadCont = rullCont = this.Rx.Count) > 0)
+							if ((this.ReadCont = this.Rx.Count) > 0)
 							{
 								if (fe.LibCont > 0)
 									for (int lib = 0; lib < fe.LibCont; lib++)
@@ -1091,10 +1091,10 @@ namespace XDF
 											this.RLib = new ReadX(fe.Files[lib].Path, fe.Files[lib]);
 
 											if (this.ReadCont == 1)
-												this.FastRoyceLib();
+												this.FastCompareLib();
 
 											else
-												this.RoyceLib();
+												this.CompareLib();
 										}
 
 										catch (Exception x) {
@@ -1114,7 +1114,7 @@ namespace XDF
 								continue;
 							}
 
-							switch (rullCont = this.ReadCont)
+							switch (this.ReadCont)
 							{
 								case 0: // end of a reader cont
 									continue;
@@ -1129,7 +1129,7 @@ namespace XDF
 									}
 
 									else
-										this.FastRoyce();
+										this.FastCompare();
 
 									break;
 								default:
@@ -1140,7 +1140,7 @@ namespace XDF
 									}
 
 									else
-										this.RoyceRec();
+										this.CompareRec();
 
 									break;
 							}
@@ -1204,7 +1204,7 @@ namespace XDF
 								}
 							}
 
-							if ((this.ReadCont = rullCont = this.Rx.Count) > 0)
+							if ((this.ReadCont = this.Rx.Count) > 0)
 							{
 								foreach (XExt ext in this.XC.Sz[i].Exts)
 								{
@@ -1220,10 +1220,10 @@ namespace XDF
 													this.RLib = new ReadX(ext.Files[lib].Path, ext.Files[lib]);
 
 													if (this.ReadCont == 1)
-														this.FastRoyceLib();
+														this.FastCompareLib();
 
 													else
-														this.RoyceLib();
+														this.CompareLib();
 												}
 
 												catch (Exception x) {
@@ -1248,7 +1248,7 @@ namespace XDF
 								continue;
 							}
 
-							switch (rullCont = this.ReadCont)
+							switch (this.ReadCont)
 							{
 								case 0:
 									continue;
@@ -1263,7 +1263,7 @@ namespace XDF
 									}
 
 									else
-										this.FastRoyce();
+										this.FastCompare();
 
 									break;
 								default:
@@ -1274,7 +1274,7 @@ namespace XDF
 									}
 
 									else
-										this.RoyceRec();
+										this.CompareRec();
 
 									break;
 							}
@@ -1336,17 +1336,17 @@ namespace XDF
 							}
 						}
 
-						switch (rullCont = this.ReadCont = this.Rx.Count) {
+						switch (this.ReadCont = this.Rx.Count) {
 							case 0: continue;
 							case 1:
 								this.Rx[0].Dispose();
 								this.Progress++;
 								break;
 							case 2:
-								this.FastRoyce();
+								this.FastCompare();
 								break;
 							default:
-								this.RoyceRec();
+								this.CompareRec();
 								break;
 						}
 					}
@@ -1405,17 +1405,17 @@ namespace XDF
 						}
 					}
 
-					switch (rullCont = this.ReadCont = this.Rx.Count) {
+					switch (this.ReadCont = this.Rx.Count) {
 						case 0: continue;
 						case 1:
 							this.Rx[0].Dispose();
 							this.Progress++;
 							break;
 						case 2:
-							this.FastRoyce();
+							this.FastCompare();
 							break;
 						default:
-							this.RoyceRec();
+							this.CompareRec();
 							break;
 					}
 				}
