@@ -681,20 +681,20 @@ namespace XDF
                 }
                 else
                 {
-                    int FedLibCount;
                     int nonLibCount;
+                    int libCount;
                     for (int SIDloop = 0; SIDloop < SIDn; SIDloop++)
                     {
                         for (i = 0; i < SizeCont[SIDloop]; i++)
                         {
                             ExtCont = Sizes[SIDloop][i].Exts.Count;
-                            FedLibCount = 0;
                             nonLibCount = 0;
+                            libCount = 0;
                             for (n = 0; n < ExtCont; n++)
                             {
-                                FedLibCount += Sizes[SIDloop][i].Exts[n].Files.Count - Sizes[SIDloop][i].Exts[n].LibCont;
-                                nonLibCount += Sizes[SIDloop][i].Exts[n].LibCont;
-                                if (FedLibCount > 0 && nonLibCount > 0 || FedLibCount > 1)
+                                nonLibCount += Sizes[SIDloop][i].Exts[n].Files.Count - Sizes[SIDloop][i].Exts[n].LibCont;
+                                libCount += Sizes[SIDloop][i].Exts[n].LibCont;
+                                if (nonLibCount > 0 && libCount > 0 || nonLibCount > 1)
                                 {
                                     Sz.Add(Sizes[SIDloop][i]);
                                     break;
