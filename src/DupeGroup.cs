@@ -19,7 +19,7 @@ namespace XDF
     sealed class DupeGroup
     {
         public List<DupeLocation> Locations = new List<DupeLocation>();
-        public List<bool> SeFiles = new List<bool>() { }; //Same Files  //Add and remove in the same order as with Locations
+        public List<bool> SelectedFiles = new List<bool>() { }; //Selected files  //Add and remove in the same order as with Locations
         public List<long> FileSizes = new List<long>() { }; //Add and remove in the same order as with Locations
         public DupeGroup(bool libGroup)
         {

@@ -1134,11 +1134,11 @@ namespace XDF
 		void btnSortLocations_Click(object sender, EventArgs e) { btnSortSpace.Checked=btnSortDuplicates.Checked=btnSortFiles.Checked=false; btnSortLocations.Checked=true; Program.Set.SortGroups=3; SortGroups(); }
 		void btnSLG_Click(object sender, EventArgs e) { btnSLG.Checked=!btnSLG.Checked; Program.Set.SingleLocationGroupsFirst=btnSLG.Checked; SortGroups(); }
 		void btnAutoSelect_Click(object sender, EventArgs e) { btnAutoSelect.Checked=!btnAutoSelect.Checked; Program.Set.AutoSelectNext=btnAutoSelect.Checked; }
-		void btnSelectOneFile_Click(object sender, EventArgs e) { if(Groups!=null) { foreach(DupeGroup dg in Groups) if(dg.SeFiles.Count>0 && !dg.SeFiles.Contains(true)) dg.SeFiles[0]=true; gridGroups_SelectionChanged(null, null); } }
+		void btnSelectOneFile_Click(object sender, EventArgs e) { if(Groups!=null) { foreach(DupeGroup dg in Groups) if(dg.SelectedFiles.Count>0 && !dg.SelectedFiles.Contains(true)) dg.SelectedFiles[0]=true; gridGroups_SelectionChanged(null, null); } }
 		void btnResetSelections_Click(object sender, EventArgs e) { if(Groups!=null) { int i;
 			foreach(DupeGroup dg in Groups) {
-				i=dg.SeFiles.Count;
-				for(int j=0;j<i;j++) dg.SeFiles[j]=false;
+				i=dg.SelectedFiles.Count;
+				for(int j=0;j<i;j++) dg.SelectedFiles[j]=false;
 
 				dg.Locations[0].Selected=true;
 				i=dg.Locations.Count;
@@ -1544,7 +1544,7 @@ namespace XDF
       foreach (DataGridViewRow r in gridGroups.SelectedRows)
       {
         i = r.Index;
-        if (!Groups[i].SkipGroup && !GotLocationsUnselected(Groups[i]) && Groups[i].SeFiles.Contains(true))
+        if (!Groups[i].SkipGroup && !GotLocationsUnselected(Groups[i]) && Groups[i].SelectedFiles.Contains(true))
           return Program.ConfirmRemAll(mode) == DialogResult.OK;
       }
       
@@ -1553,7 +1553,7 @@ namespace XDF
         foreach(DataGridViewRow r in gridGroups.SelectedRows)
         {
           i = r.Index;
-          if (!Groups[i].SkipGroup && Groups[i].LibGroup && Groups[i].Locations[0].Selected && Groups[i].SeFiles.Contains(true))
+          if (!Groups[i].SkipGroup && Groups[i].LibGroup && Groups[i].Locations[0].Selected && Groups[i].SelectedFiles.Contains(true))
             return Program.ConfirmRemLib(mode) == DialogResult.OK;
         }
       }
@@ -1618,13 +1618,13 @@ namespace XDF
       int c = Groups.Count;
       
       for (int i = 0; i < c; i++)
-        if (!Groups[i].SkipGroup && !GotLocationsUnselected(Groups[i]) && Groups[i].SeFiles.Contains(true))
+        if (!Groups[i].SkipGroup && !GotLocationsUnselected(Groups[i]) && Groups[i].SelectedFiles.Contains(true))
           return Program.ConfirmRemAll(mode) == DialogResult.OK;
       
       if (GotLibs)
       {
         for (int i = 0; i < c; i++)
-          if (!Groups[i].SkipGroup && Groups[i].LibGroup && Groups[i].Locations[0].Selected && Groups[i].SeFiles.Contains(true))
+          if (!Groups[i].SkipGroup && Groups[i].LibGroup && Groups[i].Locations[0].Selected && Groups[i].SelectedFiles.Contains(true))
             return Program.ConfirmRemLib(mode) == DialogResult.OK;
       }
       return true;
@@ -1638,13 +1638,13 @@ namespace XDF
       int c = Groups.Count;
       
       for (int i = 0; i < c; i++)
-        if (!Groups[i].SkipGroup && !GotLocationsSelected(Groups[i]) && Groups[i].SeFiles.Contains(false))          
+        if (!Groups[i].SkipGroup && !GotLocationsSelected(Groups[i]) && Groups[i].SelectedFiles.Contains(false))          
           return Program.ConfirmRemAll(mode) == DialogResult.OK;
 
       if (GotLibs)
       {
         for (int i = 0; i < c; i++)
-          if (!Groups[i].SkipGroup && Groups[i].LibGroup && !Groups[i].Locations[0].Selected && Groups[i].SeFiles.Contains(false))
+          if (!Groups[i].SkipGroup && Groups[i].LibGroup && !Groups[i].Locations[0].Selected && Groups[i].SelectedFiles.Contains(false))
             return Program.ConfirmRemLib(mode) == DialogResult.OK;
       }
       return true;
@@ -1686,7 +1686,7 @@ namespace XDF
             int fsCount = Groups[i].FileSizes.Count;
             for (int a = 0; a < fsCount; a++)
             {
-              if (Groups[i].SeFiles[a])
+              if (Groups[i].SelectedFiles[a])
               {
                 foreach (DupeLocation l in Groups[i].Locations)
                 {
@@ -1700,7 +1700,7 @@ namespace XDF
                 }
 
                 Groups[i].FileSizes.RemoveAt(a);
-                Groups[i].SeFiles.RemoveAt(a--);
+                Groups[i].SelectedFiles.RemoveAt(a--);
                 fsCount--;
               }
             }
@@ -1999,7 +1999,7 @@ namespace XDF
             int fsCount = Groups[i].FileSizes.Count;
             for (int a = 0; a < fsCount; a++)
             {
-              if (Groups[i].SeFiles[a])
+              if (Groups[i].SelectedFiles[a])
               {
                 foreach (DupeLocation l in Groups[i].Locations)
                 {
@@ -2013,7 +2013,7 @@ namespace XDF
                 }
 
                 Groups[i].FileSizes.RemoveAt(a);
-                Groups[i].SeFiles.RemoveAt(a--);
+                Groups[i].SelectedFiles.RemoveAt(a--);
                 fsCount--;
               }
             }
@@ -2062,7 +2062,7 @@ namespace XDF
             int fsCount = Groups[i].FileSizes.Count;
             for (int a = 0; a < fsCount; a++)
             {
-              if (!Groups[i].SeFiles[a])
+              if (!Groups[i].SelectedFiles[a])
               {
                 foreach (DupeLocation l in Groups[i].Locations)
                 {
@@ -2076,7 +2076,7 @@ namespace XDF
                 }
 
                 Groups[i].FileSizes.RemoveAt(a);
-                Groups[i].SeFiles.RemoveAt(a--);
+                Groups[i].SelectedFiles.RemoveAt(a--);
                 fsCount--;
               }
             }
@@ -2471,10 +2471,10 @@ namespace XDF
 				gridFiles.Rows.Add(mFile.Name);
 				gridFiles.Rows[gridFiles.Rows.Count - 1].Tag = mFile.Path;
 			}
-			n = mGroup.SeFiles.Count;
+			n = mGroup.SelectedFiles.Count;
 			for(int i = 0; i < n; i++)
 			{
-				gridFiles.Rows[i].Selected = mGroup.SeFiles[i];
+				gridFiles.Rows[i].Selected = mGroup.SelectedFiles[i];
 			}
 			gridFiles.ResumeLayout();
 			gridFiles.SelectionChanged += gridFiles_SelectionChanged;
@@ -2630,7 +2630,7 @@ namespace XDF
 				int gs = gridGroups.SelectedRows[0].Index;
 				for(int i = 0; i < rc; i++)
 				{
-					Groups[gs].SeFiles[i] = gridFiles.Rows[i].Selected;
+					Groups[gs].SelectedFiles[i] = gridFiles.Rows[i].Selected;
 				}
 				if(gridFiles.SelectedRows.Count == 1) ShowIm(gridFiles.SelectedRows[0].Tag.ToString());
 				else timerIm.Enabled = true;

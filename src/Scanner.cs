@@ -531,7 +531,7 @@ namespace XDF
 							group.Locations[rr].Files.Add(this.Nx[rr]);
 
 						group.FileSizes.Add(this.FileSize);
-						group.SeFiles.Add(false);
+						group.SelectedFiles.Add(false);
 						break;
 					}
 				}
@@ -545,7 +545,7 @@ namespace XDF
 					group.Locations.Add(new DupeLocation(this.Nx[i], false));
 
 				group.FileSizes.Add(this.FileSize);
-				group.SeFiles.Add(false);
+				group.SelectedFiles.Add(false);
 				this.SkippedGroups.Add(group);
 			}
 		}
@@ -576,7 +576,7 @@ namespace XDF
 							group.Locations[rr].Files.Add(this.Rx[rr].File);
 
 						group.FileSizes.Add(this.FileSize);
-						group.SeFiles.Add(false);
+						group.SelectedFiles.Add(false);
 						break;
 					}
 				}
@@ -590,7 +590,7 @@ namespace XDF
 					group.Locations.Add(new DupeLocation(this.Rx[i].File, false));
 
 				group.FileSizes.Add(this.FileSize);
-				group.SeFiles.Add(false);
+				group.SelectedFiles.Add(false);
 				this.Groups.Add(group);
 			}
 		}
@@ -621,7 +621,7 @@ namespace XDF
 							group.Locations[rr].Files.Add(this.Rx[rr].File);
 
 						group.FileSizes.Add(this.FileSize);
-						group.SeFiles.Add(false);
+						group.SelectedFiles.Add(false);
 						break;
 					}
 				}
@@ -635,7 +635,7 @@ namespace XDF
 					group.Locations.Add(new DupeLocation(this.Rx[i].File, false));
 
 				group.FileSizes.Add(this.FileSize);
-				group.SeFiles.Add(false);
+				group.SelectedFiles.Add(false);
 				this.SkippedGroups.Add(group);
 			}
 		}

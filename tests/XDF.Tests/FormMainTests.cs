@@ -318,11 +318,11 @@ namespace XDF.Tests
 				var groups = UI.Get<List<DupeGroup>>(f, "Groups");
 
 				UI.Get<ToolStripMenuItem>(f, "btnSelectOneFile").PerformClick();
-				Assert.All(groups, g => Assert.True(g.SeFiles[0]));
+				Assert.All(groups, g => Assert.True(g.SelectedFiles[0]));
 				groups[0].Locations[1].Selected = true;
 				UI.Get<ToolStripMenuItem>(f, "btnResetSelections").PerformClick();
 				Assert.All(groups, g => Assert.Equal(new[] { true, false }, g.Locations.Select(l => l.Selected)));
-				Assert.All(groups, g => Assert.DoesNotContain(true, g.SeFiles));
+				Assert.All(groups, g => Assert.DoesNotContain(true, g.SelectedFiles));
 
 				UI.Get<ToolStripMenuItem>(f, "btnRemNonLibGroups").PerformClick();
 				Assert.True(UI.Get<List<DupeGroup>>(f, "Groups").Single().LibGroup);
