@@ -312,12 +312,12 @@ namespace XDF
 
 			btnInfo.DropDownDirection = ToolStripDropDownDirection.BelowLeft;
             
-			int TabHeight = Font.Height + 4;
+			int rowHeight = Font.Height + 4;
 		    
-			gridPaths.RowTemplate.Height = TabHeight;
-			gridGroups.RowTemplate.Height = TabHeight;
-			gridFiles.RowTemplate.Height = TabHeight;
-			gridLocations.RowTemplate.Height = TabHeight;
+			gridPaths.RowTemplate.Height = rowHeight;
+			gridGroups.RowTemplate.Height = rowHeight;
+			gridFiles.RowTemplate.Height = rowHeight;
+			gridLocations.RowTemplate.Height = rowHeight;
 			
 
 			Program.FormMain = this;
@@ -453,7 +453,7 @@ namespace XDF
 		/// <summary>Sets the width of controls so that they fit within form client border.</summary>
 		private void SetWidths() {
 			int width = tsMain.Width;
-			pbBar.Width = System.Convert.ToInt32(width / 3);
+			pbBar.Width = width / 3;
 
 			cboxExt.Width = System.Convert.ToInt32(width / 2.52);
 			cboxExt.Select(0, 0);
@@ -590,13 +590,13 @@ namespace XDF
 					labStatus.Text = e.UserState.ToString();
 					break;
 				case 1:
-					XProgress Results = e.UserState as XProgress;
-					pbBar.Value = Results.Progress;
+					XProgress progress = e.UserState as XProgress;
+					pbBar.Value = progress.Progress;
 
 					if (backgw.CancellationPending)
-						labStatus.Text = PTS + Results.FileCont.ToString() + FO + Program.GetFormattedSize((ulong)Results.FileSize) + " each)";
+						labStatus.Text = PTS + progress.FileCont.ToString() + FO + Program.GetFormattedSize((ulong)progress.FileSize) + " each)";
 					else
-						labStatus.Text = AF + Results.FileCont.ToString() + FO + Program.GetFormattedSize((ulong)Results.FileSize) + " each)";
+						labStatus.Text = AF + progress.FileCont.ToString() + FO + Program.GetFormattedSize((ulong)progress.FileSize) + " each)";
 					break;
 				case 2:
 					pbBar.Style = ProgressBarStyle.Continuous;
@@ -639,30 +639,30 @@ namespace XDF
 				int allDupesCount = 0;
 				int fileCount;
 				int locCount;
-				DupeGroup DG;
+				DupeGroup dg;
 
 				#region Sum
 				if (count > 0)
 					for (int ind = 0; ind < count; ind++)
 					{
-						DG = Groups[ind];
-						fileCount = DG.FileSizes.Count;
-						locCount = DG.Locations.Count;
+						dg = Groups[ind];
+						fileCount = dg.FileSizes.Count;
+						locCount = dg.Locations.Count;
 						allFilesCount += (fileCount * locCount);
 						allDupesCount += (fileCount * (locCount - 1));
 
-						allSize += GetGroupSize(DG);
+						allSize += GetGroupSize(dg);
 
 					}
 				else
 					for (int ind = 0; ind < xSkipped; ind++) {
-						DG = scanner.SkippedGroups[ind];
-						fileCount = DG.FileSizes.Count;
-						locCount = DG.Locations.Count;
+						dg = scanner.SkippedGroups[ind];
+						fileCount = dg.FileSizes.Count;
+						locCount = dg.Locations.Count;
 						allFilesCount += (fileCount * locCount);
 						allDupesCount += (fileCount * (locCount - 1));
 
-						allSize += GetGroupSize(DG);
+						allSize += GetGroupSize(dg);
 
 					}
 				#endregion
@@ -709,10 +709,9 @@ namespace XDF
 		{
 			try
 			{
-				int Count = XPaths.Count;
-				XPath P;
+				int count = XPaths.Count;
 
-				for (int i = 0; i < Count; i++)
+				for (int i = 0; i < count; i++)
 				{
 					if (string.Equals(XPaths[i].Path, path, System.StringComparison.OrdinalIgnoreCase))
 					{
@@ -725,8 +724,7 @@ namespace XDF
 					}
 				}
 
-				P = new XPath(path, sub, asLib);
-				XPaths.Add(P);
+				XPaths.Add(new XPath(path, sub, asLib));
 			}
 			catch (Exception ex)
 			{
@@ -765,28 +763,28 @@ namespace XDF
 		/// </summary>
 		private void SetExcPaths() {
 			// Reset all paths to prevent miscalculation on marking the last paths added as excluded or not
-			int Count = XPaths.Count;
+			int count = XPaths.Count;
 			// Clear all excluded bools
-			for (int i = 0; i < Count; i++)
+			for (int i = 0; i < count; i++)
 				XPaths[i].Exc = false;
 
-			for (int i = 0; i < Count; i++) {
+			for (int i = 0; i < count; i++) {
 				if (XPaths[i].Sub && !XPaths[i].Exc)
 				{
 					// For recursions, the format will not be getting compatible, hence the need to insert another system directory character.
-					string SubDir;
+					string subDir;
 					if (XPaths[i].Path.EndsWith(DS))
-						SubDir = XPaths[i].Path;
+						subDir = XPaths[i].Path;
 					else
-						SubDir = XPaths[i].Path + DS;
+						subDir = XPaths[i].Path + DS;
 
 					// Check all lower paths e.g. a path at index "0", the paths are added alphabetically, 
 					// also case sensitive, so subdirectories of "0" should be included in range 1 to Count
-					for (int j = i + 1; j < Count; j++)
+					for (int j = i + 1; j < count; j++)
 					{
-						if (!XPaths[j].Path.StartsWith(SubDir, Program.Case))
+						if (!XPaths[j].Path.StartsWith(subDir, Program.Case))
 							// Break because this is alphabetically sorted and it's certain
-							// nothing can start with SubDir again past this path encountered, due its sorting index
+							// nothing can start with subDir again past this path encountered, due its sorting index
 							break;
 
 						XPaths[j].Exc = true;
@@ -1152,7 +1150,7 @@ namespace XDF
 			return s;
 		}
 		bool IsSLG(DupeGroup g) { int i=g.Locations.Count; NFolder s=g.Locations[0].Files[0].Parent;
-			for(int j=1;j<i;j++) { if((object)g.Locations[j].Files[0].Parent!=(object)s) return false; }
+			for(int j=1;j<i;j++) { if(g.Locations[j].Files[0].Parent!=s) return false; }
 			return true;
 		}
 
@@ -2296,7 +2294,7 @@ namespace XDF
 
 		private int CountDuplicates(NFolder location)
 		{
-			int Result = 0;
+			int result = 0;
 			int n;
 			foreach(DupeGroup mGrp in Groups)
 			{
@@ -2307,35 +2305,35 @@ namespace XDF
 						n = mGrp.Locations.Count;
 						for(int i = 0; i < n; i++)
 						{
-							if(mGrp.Locations[i].Files[0].Parent == location) Result += mGrp.FileSizes.Count;
+							if(mGrp.Locations[i].Files[0].Parent == location) result += mGrp.FileSizes.Count;
 						}
 					}
-					else Result += (mGrp.FileSizes.Count * (mGrp.Locations.Count - 1));
+					else result += (mGrp.FileSizes.Count * (mGrp.Locations.Count - 1));
 				}
 			}
-			return Result;
+			return result;
 		}
 
 
 		private int CountNonLibFilesToRemove(NFolder location)
 		{
-			int Result = 0;
+			int result = 0;
 			foreach(DupeGroup mGrp in Groups)
 			{
-				if(mGrp.SkipGroup == false && mGrp.LibGroup && mGrp.Locations[0].Files[0].Parent == location) Result += (mGrp.FileSizes.Count * (mGrp.Locations.Count - 1));
+				if(mGrp.SkipGroup == false && mGrp.LibGroup && mGrp.Locations[0].Files[0].Parent == location) result += (mGrp.FileSizes.Count * (mGrp.Locations.Count - 1));
 			}
-			return Result;
+			return result;
 		}
 
 
 		private int CountLibFiles(NFolder location)
 		{
-			int Result = 0;
+			int result = 0;
 			foreach(DupeGroup mGrp in Groups)
 			{
-				if(mGrp.SkipGroup == false && mGrp.LibGroup && mGrp.Locations[0].Files[0].Parent == location) Result += mGrp.FileSizes.Count;
+				if(mGrp.SkipGroup == false && mGrp.LibGroup && mGrp.Locations[0].Files[0].Parent == location) result += mGrp.FileSizes.Count;
 			}
-			return Result;
+			return result;
 		}
 
 
@@ -2420,22 +2418,22 @@ namespace XDF
 					RemData = mObject as RemoveData;
 					if(RemData.Indic != Indicator.Gray)
 					{
-						string smcc;
+						string countText;
 						string Loc = RemData.Location.Path + NL;
 						const string Suff = ", for every group containing this location";
 						if(RemData.Indic == Indicator.Green)
 						{
-							smcc = " (" + RemData.FilesToRemCount.ToString() + " files)";
-							btnDelFromLoc.Text = "Delete duplicates in the other locations" + smcc;
-							btnMoveFromLoc.Text = "Move duplicates from the other locations" + smcc;
+							countText = " (" + RemData.FilesToRemCount.ToString() + " files)";
+							btnDelFromLoc.Text = "Delete duplicates in the other locations" + countText;
+							btnMoveFromLoc.Text = "Move duplicates from the other locations" + countText;
 							btnDelFromLoc.ToolTipText = "Duplicates outside " + Loc + "will be deleted" + Suff;
 							btnMoveFromLoc.ToolTipText = "Duplicates outside " + Loc + "will be moved" + Suff;
 						}
 						else
 						{
-							smcc = " (" + RemData.FilesToRemCount.ToString() + " of " + RemData.Location.FileCount.ToString() + " files)";
-							btnDelFromLoc.Text = "Delete duplicates in this location" + smcc;
-							btnMoveFromLoc.Text = "Move duplicates from this location" + smcc;
+							countText = " (" + RemData.FilesToRemCount.ToString() + " of " + RemData.Location.FileCount.ToString() + " files)";
+							btnDelFromLoc.Text = "Delete duplicates in this location" + countText;
+							btnMoveFromLoc.Text = "Move duplicates from this location" + countText;
 							btnDelFromLoc.ToolTipText = "Duplicates in " + Loc + "will be deleted" + Suff;
 							btnMoveFromLoc.ToolTipText = "Duplicates in " + Loc + "will be moved" + Suff;
 						}
@@ -2863,8 +2861,8 @@ namespace XDF
 		{
 			List<LastPath> mLastPaths = Program.Set.LastPaths;
 			int mCount = mLastPaths.Count;
-			int numautro = 0;
-			ToolStripMenuItem mAuto;
+			int moreCount = 0;
+			ToolStripMenuItem mMore;
 			if(mCount > 0)
 			{
 				menuLast.SuspendLayout();
@@ -2889,15 +2887,15 @@ namespace XDF
 					if(mCount > 20 && mLastPaths[i].Path.Split(Path.DirectorySeparatorChar).Length > 2)
 					{
 						menuLast2.Items.Add(mLastPaths[i]);
-						numautro++;
+						moreCount++;
 					}
 					else menuLast.Items.Add(mLastPaths[i]);
 				}
-				if(numautro > 0)
+				if(moreCount > 0)
 				{
-					mAuto = new ToolStripMenuItem("...");
-					mAuto.DropDown = menuLast2;
-					menuLast.Items.Add(mAuto);
+					mMore = new ToolStripMenuItem("...");
+					mMore.DropDown = menuLast2;
+					menuLast.Items.Add(mMore);
 				}
 				menuLast.Items.Add(new ToolStripSeparator());
 				menuLast.Items.Add(new ToolStripMenuItem("Add all paths"));
@@ -2922,21 +2920,21 @@ namespace XDF
 			if(e.ClickedItem != null)
 			{
 				BeginUp();
-				int numautro, numfolks;
+				int otherItems, moreCount;
 				int mCount = menuLast.Items.Count;
-				numfolks = menuLast2.Items.Count;
+				moreCount = menuLast2.Items.Count;
 				int idx = menuLast.Items.IndexOf(e.ClickedItem);
 				LastPath mLP;
 				if(idx == (mCount - 1)) // add all paths button
 				{
-					if(numfolks > 0) mCount -= 3;  // skip "..." button too
+					if(moreCount > 0) mCount -= 3;  // skip "..." button too
 					else mCount -= 2;  // separator + add all paths
 					for(int i = 0; i < mCount; i++)
 					{
 						mLP = menuLast.Items[i] as LastPath;
 						AddPath(mLP.Path, mLP.Sub, true, mLP.IsLib);
 					}
-					for(int i = 0; i < numfolks; i++)
+					for(int i = 0; i < moreCount; i++)
 					{
 						mLP = menuLast2.Items[i] as LastPath;
 						AddPath(mLP.Path, mLP.Sub, true, mLP.IsLib);
@@ -2944,9 +2942,9 @@ namespace XDF
 				}
 				else
 				{
-					if(numfolks > 0) numautro = 3;
-					else numautro = 2;
-					if(idx < (mCount - numautro))
+					if(moreCount > 0) otherItems = 3;
+					else otherItems = 2;
+					if(idx < (mCount - otherItems))
 					{
 						mLP = e.ClickedItem as LastPath;
 						AddPath(mLP.Path, mLP.Sub, true, mLP.IsLib);
@@ -3039,10 +3037,10 @@ namespace XDF
 		private void btnLibrary_Click(object sender, EventArgs e)
 		{
 			BeginUp();
-			bool DoSetLib = btnLibrary.Text.EndsWith("library");
+			bool setLib = btnLibrary.Text.EndsWith("library");
 			foreach(DataGridViewRow mRow in gridPaths.SelectedRows)
 			{
-				XPaths[mRow.Index].Lib = DoSetLib;
+				XPaths[mRow.Index].Lib = setLib;
 			}
 			EndUp(true, true);
 		}
@@ -3130,13 +3128,13 @@ namespace XDF
 					btnMoveUnselected.Enabled = btnDelUnselected.Enabled = true;
 					break;
 			}
-			bool GotLib = false;
-			bool GotNonLib = false;
+			bool gotLib = false;
+			bool gotNonLib = false;
 			foreach(DupeGroup mGrp in Groups)
 			{
-				if(mGrp.LibGroup) GotLib = true;
-				else GotNonLib = true;
-				if(GotLib && GotNonLib)
+				if(mGrp.LibGroup) gotLib = true;
+				else gotNonLib = true;
+				if(gotLib && gotNonLib)
 				{
 					btnRemLibGroups.Enabled = btnRemNonLibGroups.Enabled = true;
 					break;
@@ -3186,12 +3184,12 @@ namespace XDF
 			}
 			else if(Clipboard.ContainsText())
 			{
-				string S = Clipboard.GetText().Trim(new char[] {'.', ' ', Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar});
-				S = S.Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar);
-				if(S.Length > 1 && (S[1] == Path.VolumeSeparatorChar || S.StartsWith(DS + DS)))
+				string path = Clipboard.GetText().Trim(new char[] {'.', ' ', Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar});
+				path = path.Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar);
+				if(path.Length > 1 && (path[1] == Path.VolumeSeparatorChar || path.StartsWith(DS + DS)))
 				{
-					if(S.Length == 2) S += DS;
-					if(Paths.IsPathValid(S) && Directory.Exists(S)) AddPath(S, true, false, false);
+					if(path.Length == 2) path += DS;
+					if(Paths.IsPathValid(path) && Directory.Exists(path)) AddPath(path, true, false, false);
 				}
 			}
 			EndUp(true, true);
@@ -3280,21 +3278,21 @@ namespace XDF
 		}
 
 		private void labUser_Click(object sender, EventArgs e) {
-			TreeNode Node, Node2, Node3;
-			String Path = Environment.GetEnvironmentVariable("USERPROFILE");
+			TreeNode node, node2, node3;
+			String path = Environment.GetEnvironmentVariable("USERPROFILE");
 			try {
-				for(int I = 0, C = treeX.Nodes.Count; I < C; I++) {
-					Node = treeX.Nodes[I];
-					if(Path.StartsWith(treeX.NodePath(Node), Program.Case)) {
-						if(!Node.IsExpanded) Node.Expand();
-						for(int I2 = 0, C2 = Node.Nodes.Count; I2 < C2; I2++) {
-							Node2 = Node.Nodes[I2];
-							if(Path.StartsWith(treeX.NodePath(Node2), Program.Case)) {
-								if(Node2.IsExpanded) Node2.EnsureVisible(); else Node2.Expand();
-								for(int I3 = 0, C3 = Node2.Nodes.Count; I3 < C3; I3++) {
-									Node3 = Node2.Nodes[I3];
-									if(Path.StartsWith(treeX.NodePath(Node3), Program.Case))
-										if(!Node3.IsExpanded) Node3.Expand();
+				for(int i = 0, c = treeX.Nodes.Count; i < c; i++) {
+					node = treeX.Nodes[i];
+					if(path.StartsWith(treeX.NodePath(node), Program.Case)) {
+						if(!node.IsExpanded) node.Expand();
+						for(int i2 = 0, c2 = node.Nodes.Count; i2 < c2; i2++) {
+							node2 = node.Nodes[i2];
+							if(path.StartsWith(treeX.NodePath(node2), Program.Case)) {
+								if(node2.IsExpanded) node2.EnsureVisible(); else node2.Expand();
+								for(int i3 = 0, c3 = node2.Nodes.Count; i3 < c3; i3++) {
+									node3 = node2.Nodes[i3];
+									if(path.StartsWith(treeX.NodePath(node3), Program.Case))
+										if(!node3.IsExpanded) node3.Expand();
 								}
 							}
 						}
@@ -3321,8 +3319,8 @@ namespace XDF
 			BeginUp();
 			try {
 				AddPath(folderDialog.SelectedPath, true, false, false);
-			} catch(Exception Ex) {
-				MessageBox.Show(Ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			} catch(Exception ex) {
+				MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			EndUp(true, true);
 		}
@@ -3336,31 +3334,30 @@ namespace XDF
 		}
 
 		private void labPaths_Click(object sender, EventArgs e) {
-			var W = menuPathSet.Width;
-			menuPathSet.Width = W + 1;
+			menuPathSet.Width++;
 			menuPathSet.Show(panP.PointToScreen(new Point(-1, labPaths.Height)));
 		}
 
 		private void tboxEnterPath_KeyDown(object sender, KeyEventArgs e) {
 			if(e.KeyCode != Keys.Return) return;
-			var Path = tboxEnterPath.Text.TrimEnd('.', ' ', System.IO.Path.DirectorySeparatorChar,
-				System.IO.Path.AltDirectorySeparatorChar);
-			Path = Path.Replace(System.IO.Path.AltDirectorySeparatorChar, System.IO.Path.DirectorySeparatorChar);
-			if(Path.Length <= 1 || (Path[1] != System.IO.Path.VolumeSeparatorChar &&
-			                        !Path.StartsWith(DS + DS))) return;
-			if(!Paths.IsPathValid(Path)) return;
-			if(Path.Length == 2) Path += DS;
+			var path = tboxEnterPath.Text.TrimEnd('.', ' ', Path.DirectorySeparatorChar,
+				Path.AltDirectorySeparatorChar);
+			path = path.Replace(Path.AltDirectorySeparatorChar, Path.DirectorySeparatorChar);
+			if(path.Length <= 1 || (path[1] != Path.VolumeSeparatorChar &&
+			                        !path.StartsWith(DS + DS))) return;
+			if(!Paths.IsPathValid(path)) return;
+			if(path.Length == 2) path += DS;
 			BeginUp();
-			AddPath(Path, true, false, false);
+			AddPath(path, true, false, false);
 			EndUp(true, true);
-			var C = XPaths.Count;
-			for(var I = 0; I < C; I++)
-				if(XPaths[I].Path == Path) {
+			var c = XPaths.Count;
+			for(var i = 0; i < c; i++)
+				if(XPaths[i].Path == path) {
 					gridPaths.ClearSelection();
-					gridPaths.Rows[I].Selected = true;
+					gridPaths.Rows[i].Selected = true;
 					break;
 				}
-			if(Directory.Exists(Path)) tboxEnterPath.Clear();
+			if(Directory.Exists(path)) tboxEnterPath.Clear();
 		}
 
 		private void btnShowEnterPathBox_Click(object sender, EventArgs e) {
@@ -3387,11 +3384,10 @@ namespace XDF
 		}
 
 		private void labLastPaths_Click(object sender, EventArgs e) {
-			var W = menuLast.Width;
-			var H = -1;
-			menuLast.Width = W + 1;
-			if(menuLast.Height > gridPaths.Height) H -= tsMain.Height + 1;
-			menuLast.Show(labLastPaths.PointToScreen(new Point((menuLast.Width * -1) - 5, H)));
+			var y = -1;
+			menuLast.Width++;
+			if(menuLast.Height > gridPaths.Height) y -= tsMain.Height + 1;
+			menuLast.Show(labLastPaths.PointToScreen(new Point((menuLast.Width * -1) - 5, y)));
 		}
 
 		private void labClearPaths_MouseEnter(object sender, EventArgs e) {
@@ -3446,16 +3442,14 @@ namespace XDF
 		}
 
 		private void btnShowIm_Click(object sender, EventArgs e) {
-			var B = btnShowIm.Checked = Program.Set.ShowIm = !Program.Set.ShowIm;
-			ShowImPanel = B;
+			ShowImPanel = btnShowIm.Checked = Program.Set.ShowIm = !Program.Set.ShowIm;
 			if(Program.Set.ShowIm && gridFiles.SelectedRows.Count == 1) {
 				ShowIm(gridFiles.SelectedRows[0].Tag.ToString());
 			} else timerIm.Enabled = true;
 		}
 
 		private void btnShowIndicators_Click(object sender, EventArgs e) {
-			var B = btnShowIndicators.Checked = Program.Set.ShowIndicators = !Program.Set.ShowIndicators;
-			ShowIndicators = B;
+			ShowIndicators = btnShowIndicators.Checked = Program.Set.ShowIndicators = !Program.Set.ShowIndicators;
 		}
 
 		private void labReSort_MouseEnter(object sender, EventArgs e) {
@@ -3496,7 +3490,7 @@ namespace XDF
 
 		private void btnEmptyFolders_Click(object sender, EventArgs e) {
 			PreparePaths();
-			using(var F = new FormEmpty(Include, Exclude)) F.ShowDialog();
+			using(var f = new FormEmpty(Include, Exclude)) f.ShowDialog();
 		}
 
 		#endregion
