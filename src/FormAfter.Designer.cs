@@ -96,7 +96,7 @@ namespace XDF
       this.Text = "Exact Duplicate Finder";
       this.TopMost = true;
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormAfter_FormClosing);
-      this.Shown += new System.EventHandler(this.FormConfirm_Shown);
+      this.Shown += new System.EventHandler(this.FormAfter_Shown);
       this.panCon.ResumeLayout(false);
       this.panCon.PerformLayout();
       this.ResumeLayout(false);

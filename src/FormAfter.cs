@@ -17,8 +17,7 @@ namespace XDF
 
       Icon = Properties.Resources.edf64;
       Font = SystemFonts.MessageBoxFont;
-      int add = 2;
-      labTime.Font = new Font(Font.FontFamily.Name, Font.SizeInPoints + add);
+      labTime.Font = new Font(Font.FontFamily.Name, Font.SizeInPoints + 2);
 
       if (Mode == ShutDownMode.Hibernate && !Program.CanHibernate()) Mode = ShutDownMode.Sleep;
 
@@ -28,7 +27,7 @@ namespace XDF
         case ShutDownMode.Hibernate: Sec = 30; break;
       }
     }
-    private void FormConfirm_Shown(object sender, EventArgs e)
+    private void FormAfter_Shown(object sender, EventArgs e)
     {
       labTime.Focus();
       UpdateTime();
