@@ -9,7 +9,7 @@ namespace XDF
 {
   public partial class FormExt : Form
   {
-    private const string NL = "New list";
+    private const string NewList = "New list";
 
     private int Last = -1;
 
@@ -58,13 +58,13 @@ namespace XDF
         Program.Set.ExtLists[Last].NoExt = checkNoExtFiles.Checked;
       }
 
-      int Index = -1;
+      int index = -1;
       if (lvLists.SelectedIndices.Count > 0)
       {
         splitExt.Panel2.Enabled = true;
 
-        Index = lvLists.SelectedIndices[0];
-        ExtensionList el = Program.Set.ExtLists[Index];
+        index = lvLists.SelectedIndices[0];
+        ExtensionList el = Program.Set.ExtLists[index];
 
         if (el.All) radioSearchAll.Checked = true;
         else        radioSearchFew.Checked = true;
@@ -74,7 +74,7 @@ namespace XDF
       else
         timerLists.Enabled = true;
       
-      Last = Index;
+      Last = index;
     }
 
     private void timerLists_Tick(object sender, EventArgs e)
@@ -90,7 +90,7 @@ namespace XDF
     private void btnAddNew_Click(object sender, EventArgs e)
     {
       foreach (ListViewItem item in lvLists.Items)
-        if (item.Text == NL)
+        if (item.Text == NewList)
         {
           item.BeginEdit();
           return;
@@ -99,17 +99,17 @@ namespace XDF
       if (Program.Set.ExtListsCont > 1 && lvLists.SelectedIndices.Count > 0 &&
         lvLists.SelectedIndices[0] < Program.Set.ExtListsCont - 1)
       {
-        int Index = lvLists.SelectedIndices[0] + 1;
-        Program.Set.ExtLists.Insert(Index, new ExtensionList(NL));
-        lvLists.Items.Insert(Index, NL);
+        int index = lvLists.SelectedIndices[0] + 1;
+        Program.Set.ExtLists.Insert(index, new ExtensionList(NewList));
+        lvLists.Items.Insert(index, NewList);
         Program.Set.ExtListsCont++;
         
-        lvLists.Items[Index].BeginEdit();
+        lvLists.Items[index].BeginEdit();
       }
       else
       {
-        Program.Set.ExtLists.Add(new ExtensionList(NL));
-        lvLists.Items.Add(NL);
+        Program.Set.ExtLists.Add(new ExtensionList(NewList));
+        lvLists.Items.Add(NewList);
         lvLists.Items[Program.Set.ExtListsCont++].BeginEdit();
       }
     }
@@ -161,16 +161,16 @@ namespace XDF
     {
       if (lvLists.SelectedIndices.Count > 0)
       {
-        int Index = lvLists.SelectedIndices[0];
-        if (Index > 0)
+        int index = lvLists.SelectedIndices[0];
+        if (index > 0)
         {
           string name = lvLists.SelectedItems[0].Text;
           Program.Set.MoveExtListUp(name);
           
-          lvLists.SelectedItems[0].Text = lvLists.Items[Index - 1].Text;
-          lvLists.Items[Index - 1].Text = name;
+          lvLists.SelectedItems[0].Text = lvLists.Items[index - 1].Text;
+          lvLists.Items[index - 1].Text = name;
           Last--;
-          lvLists.Items[Index - 1].Selected = true;
+          lvLists.Items[index - 1].Selected = true;
         }
       }
     }
@@ -179,16 +179,16 @@ namespace XDF
     {
       if (lvLists.SelectedIndices.Count > 0)
       {
-        int Index = lvLists.SelectedIndices[0];
-        if (Index < Program.Set.ExtListsCont - 1)
+        int index = lvLists.SelectedIndices[0];
+        if (index < Program.Set.ExtListsCont - 1)
         {
           string name = lvLists.SelectedItems[0].Text;
           Program.Set.MoveExtListDown(name);
           
-          lvLists.SelectedItems[0].Text = lvLists.Items[Index + 1].Text;
-          lvLists.Items[Index + 1].Text = name;
+          lvLists.SelectedItems[0].Text = lvLists.Items[index + 1].Text;
+          lvLists.Items[index + 1].Text = name;
           Last++;
-          lvLists.Items[Index + 1].Selected = true;
+          lvLists.Items[index + 1].Selected = true;
         }
       }
     }
