@@ -211,10 +211,10 @@ namespace XDF
 				btnNext.Visible = false;
 				btnCancel.ToolTipText = "Stop the search";
 				btnCancel.Visible = true;
-				string[] Files = Program.Set.IgnoredRegex.Split(new string[] { NL }, StringSplitOptions.RemoveEmptyEntries);
-				string[] Dirs  = Program.Set.IgnoredRegexDir.Split(new string[] { NL }, StringSplitOptions.RemoveEmptyEntries);
+				string[] files = Program.Set.IgnoredRegex.Split(new string[] { NL }, StringSplitOptions.RemoveEmptyEntries);
+				string[] dirs  = Program.Set.IgnoredRegexDir.Split(new string[] { NL }, StringSplitOptions.RemoveEmptyEntries);
 				Finder = null;
-				Finder = new FolderFinder(Include, Exclude, Files, Dirs);
+				Finder = new FolderFinder(Include, Exclude, files, dirs);
 				Finder.ThreadWorkProgress += Finder_ThreadWorkProgress;
 				Finder.ThreadWorkDone     += Finder_ThreadWorkDone;
 				Finder.DoWork(false);
@@ -236,11 +236,11 @@ namespace XDF
 		// On Search done
 		private void Finder_ThreadWorkDone(object sender, PELRIMEX.Threads.ThreadWorkDoneEventArgs e)
 		{
-			FolderFinder Fin = sender as FolderFinder;
+			FolderFinder finder = sender as FolderFinder;
 			string conStatus, conFolders = "Folders containing ";
-			if(Fin.FolderCount > 0)
+			if(finder.FolderCount > 0)
 			{
-				conStatus = (Fin.FolderCount == 1) ? "1 folder found." : Fin.FolderCount + " folders found.";
+				conStatus = (finder.FolderCount == 1) ? "1 folder found." : finder.FolderCount + " folders found.";
 			}
 			else
 				conStatus = "No folders found.";
@@ -255,25 +255,25 @@ namespace XDF
 				labStatus.Text = "Search completed. " + conStatus;
 			}
 			treeLow.BeginUpdate();
-			int cont, check = Fin.List.Count;
+			int cont, check = finder.List.Count;
 			for(int i=0;i<check;i++)
 			{
-				if((cont = Fin.List[i].Folders.Count) > 0)
+				if((cont = finder.List[i].Folders.Count) > 0)
 				{
 					TreeNode t;
 					if(i < 2)
-						t = new TreeNode(conFolders + Fin.List[i].FilesRegex + " files (" + Fin.List[i].Count + ")");
+						t = new TreeNode(conFolders + finder.List[i].FilesRegex + " files (" + finder.List[i].Count + ")");
 					else
-						t = new TreeNode(conFolders + "only files matching " + Fin.List[i].FilesRegex + " (" + Fin.List[i].Count + ")");
+						t = new TreeNode(conFolders + "only files matching " + finder.List[i].FilesRegex + " (" + finder.List[i].Count + ")");
 					for(int j=0;j<cont;j++)
-						t.Nodes.Add(Fin.List[i].Folders[j]);
+						t.Nodes.Add(finder.List[i].Folders[j]);
 					treeLow.Nodes.Add(t);
 				}
 			}
 			if(treeLow.Nodes.Count == 1)
 				treeLow.Nodes[0].Expand();
 			treeLow.EndUpdate();
-			Program.ShowLog(string.Join(NL, Fin.Err.ToArray()), this);
+			Program.ShowLog(string.Join(NL, finder.Err.ToArray()), this);
 		}
 		// Make the thread goes, no matter of who!
 		private delegate void FuncToStart();

@@ -127,8 +127,8 @@ private void FormHelp_Shown (
 
   // Expand tree after it has been rendered to avoid failing
 
-  foreach( TreeNode two in treeHelp.Nodes )
-   two.Expand();
+  foreach( TreeNode node in treeHelp.Nodes )
+   node.Expand();
  }
 
 // Resize

@@ -115,16 +115,15 @@ namespace XDF
 
         private void btnAddIgnoredRegex_Click (object sender, EventArgs e)
         {
-            var w = menuRegex.Width;
-            menuRegex.Width = w + 1;
+            menuRegex.Width++;
             menuRegex.Show (tboxIgnoredRegex.PointToScreen (new Point (tboxIgnoredRegex.Width - menuRegex.Width + 10, 0)));
         }
 
         private void AddRegex (string r)
         {
-            foreach (var Line in tboxIgnoredRegex.Lines)
+            foreach (var line in tboxIgnoredRegex.Lines)
             {
-                if (Line == r)
+                if (line == r)
                 {
                     return;
                 }

@@ -586,7 +586,7 @@ namespace XDF
                             UseMinFileSize = b[8];
                             UseMaxFileSize = b[9];
                             ShowHidden = b[13];
-                            var ErrorOccured = b[14];
+                            var errorOccured = b[14];
                             ShowLastPaths = b[15];
                             ShowIndicators = b[16];
                             SingleLocationGroupsFirst = b[17];
@@ -615,7 +615,7 @@ namespace XDF
 
                             SortGroups = br.ReadByte();
 
-                            if (ErrorOccured)
+                            if (errorOccured)
                                 br.ReadInt64();
 
                             LastExtText = Encoding.UTF8.GetString(br.ReadBytes(br.ReadByte()));
@@ -642,7 +642,7 @@ namespace XDF
                             UseMaxFileSize = b[9];
                             UseRecycleBin = b[11];
                             ShowHidden = b[13];
-                            var ErrorOccured = b[14];
+                            var errorOccured = b[14];
                             ShowLastPaths = b[15];
                             ShowIndicators = b[16];
                             SingleLocationGroupsFirst = b[17];
@@ -666,7 +666,7 @@ namespace XDF
 
                             SortGroups = br.ReadByte();
 
-                            if (ErrorOccured)
+                            if (errorOccured)
                                 br.ReadInt64();
 
                             LastExtText = Encoding.UTF8.GetString(br.ReadBytes(br.ReadByte()));
