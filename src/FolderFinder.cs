@@ -54,8 +54,7 @@ namespace XDF
 			EmptyFolders = new FolderList ("no");
 			MixedFolders = new FolderList ("mixed");
 
-			char dc = Path.DirectorySeparatorChar;
-			DSC = dc.ToString();
+			DSC = Path.DirectorySeparatorChar.ToString();
 
 			Sys = new SysPath();
 
@@ -215,14 +214,14 @@ namespace XDF
 				if (RegexIsMatchDir (Paths.GetFileName (dir)))
 					return; // All dirs are deemed Exception
 				
-				int errType = AddTo (dir);
+				int listIndex = AddTo (dir);
 
-				switch (errType)
+				switch (listIndex)
 					{
 					case NOT_CLASSIFIED: break;
 					case NO_FILES_FOUND: EmptyFolders.Add (dir); break;
 					case MIXED_FILES_FOUND: MixedFolders.Add (dir); break;
-					default: List[errType].Add (dir); break;
+					default: List[listIndex].Add (dir); break;
 					}
 				}
 			catch (Exception e) { Err.Add (e.Message); }
@@ -249,14 +248,14 @@ namespace XDF
 					if (RegexIsMatchDir (Paths.GetFileName (dir)))
 						return; // All dirs are deemed Exception
 
-					int errType = AddTo (dir);
+					int listIndex = AddTo (dir);
 
-					switch (errType)
+					switch (listIndex)
 						{
 						case NOT_CLASSIFIED: break;
 						case NO_FILES_FOUND: EmptyFolders.Add (dir); break;
 						case MIXED_FILES_FOUND: MixedFolders.Add (dir); break;
-						default: List[errType].Add (dir); break;
+						default: List[listIndex].Add (dir); break;
 						}
 					}
 				else
