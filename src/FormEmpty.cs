@@ -10,14 +10,14 @@ namespace XDF
 	//
 	//
 	//-----------------------------------------
-	// Emptry folders window form function class
+	// Empty folders window
 	//-----------------------------------------
 	//
 	//
 	internal partial class FormEmpty : Form
 	{
 		//
-		// Schedule to call
+		// Paths to search and paths to exclude
 		private readonly List<XPath> Include, Exclude;
 		// Collection of errors
 		private List<string> Err;
@@ -275,7 +275,7 @@ namespace XDF
 			treeLow.EndUpdate();
 			Program.ShowLog(string.Join(NL, finder.Err.ToArray()), this);
 		}
-		// Make the thread goes, no matter of who!
+		// Start a removal thread
 		private delegate void FuncToStart();
 		private void ThreadStart(FuncToStart func)
 		{
@@ -284,7 +284,7 @@ namespace XDF
 			Err = new List<string>();
 			Th = new Thread(func.Invoke);
 			Th.Start();
-			// Progress conroller
+			// Progress controller
 			btnCancel.ToolTipText = "Stop the removal";
 			btnCancel.Visible = timerDel.Enabled = true;
 		}

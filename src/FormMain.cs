@@ -169,9 +169,9 @@ namespace XDF
 		private System.Windows.Forms.DataGridViewTextBoxColumn colFiles;
 		// This is the bottom panel of gridLocations, this is only for the BackgroundImage.
 		private System.Windows.Forms.Panel panPaddLoc;
-		// The file names column
+		// The column with the count of files in the location
 		private System.Windows.Forms.DataGridViewTextBoxColumn cFiles;
-		// The column that tells how many duplicate locations the file has
+		// The column with the count of duplicates that can be removed from the location
 		private System.Windows.Forms.DataGridViewTextBoxColumn cDupes;
 		// The column that tells where the file is
 		private System.Windows.Forms.DataGridViewTextBoxColumn cLoc;
@@ -183,11 +183,9 @@ namespace XDF
 		private System.Windows.Forms.Panel panUnselPaths;
 		private System.Windows.Forms.Panel panPaddPaths;
 
-		// A group of Files of the same size
+		// The groups of identical files (or same size files) found by the search
 		private List<DupeGroup> Groups;
-		// A list of indexes of the groups that need to be updated, ie the text is colored,
-		// The color indicates if the index of group is the same as the index of the file selected
-		// in the listview SelectedIndex, and so on
+		// A list of indexes of the groups whose rows need to be updated after a removal
 		private readonly List<int> GroupsToUpdate;
 		// A list of indexes of the groups that need to be removed
 		private readonly List<int> GroupsToRemove;
@@ -248,13 +246,13 @@ namespace XDF
 
 		private readonly bool CanReadLastPaths;
 
-		// This Color is used on gridLocations and the panels adjacent to it.
+		// The color of a clickable label under the mouse
 		private readonly Color MouseEnterColor = Color.SteelBlue;
-		// This Color is used on gridLocations and the panels adjacent to it.
+		// The color of a clickable label
 		private readonly Color MouseLeaveColor = Color.CornflowerBlue;
-		// Indicates where the Popup menu should be positioned according to the count of Reference Locations coming into view.
+		// The y position of the clicked gridLocations row, where the indicator menu is shown
 		private int IndicMenuYPos;
-		// The font used to draw the file path for gridLocations.
+		// The font of the library and single location groups
 		private readonly Font BoldFont;
 		private readonly Color BoldBlack;
 
@@ -1294,7 +1292,7 @@ namespace XDF
       gridGroups_SelectionChanged(null, null);
       if (c > 0)
       {
-        if (gridGroups.SelectedRows.Count > 0) // ! 0 !
+        if (gridGroups.SelectedRows.Count > 0)
           gridGroups.FirstDisplayedScrollingRowIndex =
             gridGroups.SelectedRows[0].Index;
         btnRemDuplicates.Enabled = true;

@@ -21,7 +21,7 @@ namespace XDF
         public static StringComparison Case = StringComparison.OrdinalIgnoreCase;
         public static Settings Set = new Settings();
         public static Color DarkerRed = Color.FromArgb(215, 0, 0);
-        public static Color GrayOutColor = Color.FromArgb(115, 115, 115);//A color that suggests that the operation in the form is going.
+        public static Color GrayOutColor = Color.FromArgb(115, 115, 115);//The color of folders without sub-folders.
         public static FormMain FormMain; 
         public static FolderBrowserDialog MoveDialog = new FolderBrowserDialog();
         public static Size MainMenuImScale;

@@ -21,7 +21,7 @@ namespace XDF
         public int FilesSplit = 500;
         public int LocationsSplit = 300;
 
-        public int SortGroups = 1; //0 - original order, 1 - sort by total deleted size, 2 - sort by total space
+        public int SortGroups = 1; //0 - sort by space, 1 - by duplicates, 2 - by files, 3 - by locations
 
         public long MinFileSize = 10;
         public long MaxFileSize = 2000;
