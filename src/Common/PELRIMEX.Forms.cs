@@ -16,12 +16,12 @@ namespace PELRIMEX
 			try
 			{
 				// iterate open forms
-				foreach (Form fn in Application.OpenForms)
+				foreach (Form form in Application.OpenForms)
 				{
 					// if any of the forms is active
 					// and has the same title as the currently active form
-					if (Form.ActiveForm != null && Form.ActiveForm == fn &&
-						fn.Text.StartsWith(title)) return true;
+					if (Form.ActiveForm != null && Form.ActiveForm == form &&
+						form.Text.StartsWith(title)) return true;
 				}
 			}
 			catch { }
@@ -35,18 +35,18 @@ namespace PELRIMEX
 		public static bool ActivateForm(string title, Form exclude = null)
 		{
 			// iterate open forms
-            foreach (Form fn in Application.OpenForms)
+            foreach (Form form in Application.OpenForms)
             {
                 // if form is not excluded and form title matches specified title
-                if (exclude == null || exclude != fn)
-                    if (fn.Text.StartsWith(title))
+                if (exclude == null || exclude != form)
+                    if (form.Text.StartsWith(title))
                     {
                         // if form is minimized, restore it to normal state 
-                        if (fn.WindowState == FormWindowState.Minimized)
-                            fn.WindowState = FormWindowState.Normal;
+                        if (form.WindowState == FormWindowState.Minimized)
+                            form.WindowState = FormWindowState.Normal;
                         
                         // activate the form
-                        fn.Activate();
+                        form.Activate();
                         
                         // return true
                         return true;
